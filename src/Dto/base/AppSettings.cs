@@ -1,0 +1,12 @@
+namespace MES.Service.Dto.@base
+{
+    /// <summary>
+    /// Settings bound from configuration. DataBaseConn is read once by DbContext.
+    /// </summary>
+    public class AppSettings
+    {
+        public string TestErpUrl { set; get; }
+        public string ProductionErpUrl { set; get; }
+        public string DataBaseConn { set; get; }
+    }
+}

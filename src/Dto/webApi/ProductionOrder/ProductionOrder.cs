@@ -1,0 +1,16 @@
+namespace MES.Service.Dto.webApi.ProductionOrder
+{
+    /// <summary>
+    /// Links a sale order number to an image URL.
+    /// </summary>
+    public class ErpProductionOrder
+    {
+        public string SaleOrderNo { get; set; }
+        public string ImageUrl { get; set; }
+    }
+
+    public class ProductionsOrder
+    {
+        public ErpProductionOrder erpProductionOrder { get; set; }
+    }
+}

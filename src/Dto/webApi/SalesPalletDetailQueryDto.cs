@@ -1,0 +1,47 @@
+namespace MES.Service.Dto.webApi;
+
+/// <summary>
+/// 销售出库托盘明细查询返回DTO
+/// </summary>
+public class SalesPalletDetailQueryDto
+{
+    /// <summary>
+    /// 唯一标识
+    /// </summary>
+    public decimal Id { get; set; }
+
+    /// <summary>
+    /// 销售托盘ID
+    /// </summary>
+    public decimal? Mid { get; set; }
+
+    /// <summary>
+    /// 销售单号
+    /// </summary>
+    public string? BillNo { get; set; }
+
+    /// <summary>
+    /// 托盘编码
+    /// </summary>
+    public string? Stackcode { get; set; }
+
+    /// <summary>
+    /// 数量
+    /// </summary>
+    public decimal? Qty { get; set; }
+
+    /// <summary>
+    /// 物料编码
+    /// </summary>
+    public string? ItemNo { get; set; }
+
+    /// <summary>
+    /// 物料名称
+    /// </summary>
+    public string? ItemName { get; set; }
+
+    /// <summary>
+    /// 规格型号
+    /// </summary>
+    public string? ItemModel { get; set; }
+}

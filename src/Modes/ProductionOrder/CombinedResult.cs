@@ -1,0 +1,14 @@
+namespace MES.Service.Modes.ProductionOrder
+{
+    /// <summary>
+    /// Pairs a file name with download details.
+    /// </summary>
+    public class CombinedResult
+    {
+        public string FileName { get; set; }
+        /// <summary>
+        /// DownloadInfo is typed object, so callers must cast or serialize it.
+        /// </summary>
+        public object DownloadInfo { get; set; }
+    }
+}

@@ -1,0 +1,88 @@
+using MES.Service.DB;
+using MES.Service.Modes;
+using SqlSugar;
+
+namespace MES.Service.service.BasicData
+{
+    /// <summary>
+    /// Repository for return notice detail rows, which SalesReturnNoticeManager uses for detail
+    /// inserts and lookups.
+    /// </summary>
+    public class SalesReturnNoticeDetailManager : Repository<SalesReturnNoticeDetail>
+    {
+
+        /// <summary>
+        /// Walkthrough of the inherited repository calls; nothing reads the results, and its
+        /// inserts and deletes hit the real detail table if called.
+        /// </summary>
+        public void Study()
+        {
+            GetById(1);
+            GetList();
+            GetList(it => true);
+            //可以临时用PageModel存
+            PageModel pageModel = new PageModel();
+            pageModel.PageIndex = 1;
+            pageModel.PageSize = 2;
+            GetPageList(it => true, pageModel);
+            Console.Write(pageModel.TotalCount);
+
+
+            GetPageList(it => true, pageModel,
+                it => SqlFunc.GetRandom(),
+                OrderByType.Desc);
+            Console.Write(pageModel.TotalCount);
+
+            // The field name comes from the first reflected property, so reordering the detail
+            // properties changes which column is matched.
+            List<IConditionalModel> conModels =
+                [
+                    new ConditionalModel
+                    {
+                        //property[0] 是主键
+                        FieldName = typeof(SalesReturnNoticeDetail).GetProperties()[0].Name,
+                        ConditionalType = ConditionalType.Equal,
+                        FieldValue = "1",
+                    }
+                ];
+
+            GetPageList(conModels,
+                pageModel,
+                it => SqlFunc.GetRandom(),
+                OrderByType.Desc);
+
+            AsQueryable(whereExpression: x => true).ToList();
+
+            //增
+            var entity = new SalesReturnNoticeDetail();
+            var entities = new[] { entity };
+            Insert(entity);
+            InsertRange(entities);
+            //19以上
+            InsertReturnIdentity(entity);
+            //直接执行只返回是否成功，不像其他可以返回实体
+            AsInsertable(entity).ExecuteCommand();
+
+            //改
+
+            var dept = new SalesReturnNoticeDetail();
+            var depts = new[] { dept };
+            Update(dept);
+            UpdateRange(depts);
+            AsUpdateable(dept).ExecuteCommand();
+
+            //删
+            var del = new SalesReturnNoticeDetail();
+            Delete(del);
+            DeleteById(1);
+            DeleteById(new[] { 1, 2 });
+            Delete(it => false);
+
+            //直接用单表操作
+            AsDeleteable()
+                .Where(it => false)
+                .ExecuteCommand();
+
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using MES.Service.DB;
+using MES.Service.Dto.webApi;
+using MES.Service.Modes;
+
+namespace MES.Service.service.BasicData
+{
+    /// <summary>
+    /// Maps ERP shipment notices to header and detail entities.
+    /// </summary>
+    public class ShipmentNoticeManager : Repository<ShipmentNotice>
+    {
+        private readonly ShipmentDetailManager shipmentDetailManager = new ShipmentDetailManager();
+        /// <summary>
+        /// Both entities are built and discarded, so the result is always false and nothing is
+        /// written.
+        /// </summary>
+        public bool Save(ErpShipment shipment)
+        {
+            var shipmentNotice = GetShipmentNotice(shipment.ShipmentNotice);
+            var shipmentDetails = GetShipmentDetails(shipment.ShipmentDetails);
+
+            return false;
+        }
+        /// <summary>
+        /// Null dates stay null; any other date must match yyyy-MM-dd HH:mm:ss or parsing throws.
+        /// </summary>
+        private ShipmentNotice GetShipmentNotice(ErpShipmentNotice notice)
+        {
+            return new ShipmentNotice
+            {
+                Creator = notice.FCreatorId,
+                DocId = notice.FBillNo,
+                Approver = notice.FApproverID,
+                CreateDate = notice.FCreateDate == null ? null :
+                DateTime.ParseExact(notice.FCreateDate, "yyyy-MM-dd HH:mm:ss", null),
+                ApproveDate = notice.FApproveDate == null ? null :
+                DateTime.ParseExact(notice.FApproveDate, "yyyy-MM-dd HH:mm:ss", null),
+                DeptCode = notice.FSaleDeptId,
+                CustCode = notice.FCustomerID,
+                ListNote = notice.FNote,
+                RepCode = notice.FSalesManID,
+            };
+        }
+        private List<ShipmentDetail> GetShipmentDetails(List<ErpShipmentDetail> shipmentDetails)
+        {
+            return shipmentDetails
+                .Select(s =>
+                {
+                    return new ShipmentDetail
+                    {
+                        ErpId = s.ErpId,
+                        ErpHeadId = s.ErpHeadId,
+                        ProdCode = s.FMaterialID,
+                        ProdName = s.FMaterialName,
+                        Amount = Convert.ToDouble(s.FAmount),
+                        UnitPrice = Convert.ToDouble(s.FPrice),
+                        Quantity = Convert.ToDouble(s.FQty),
+                        BatchNo = s.FLot,
+                        Remarks = s.FNoteEntry,
+                        OrderNo = s.F_GALDETEC_Text_xsddh,
+                        OrderId = s.FSOEntryId,
+                        BasePrice = Convert.ToDouble(s.FPrice),
+                        WarehouseCode = s.FStockID,
+                        Unit = s.FBaseUnitID,
+                    };
+                }).ToList();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Microsoft.Extensions.Configuration;
+using MES.Service.Dto.@base;
+
+namespace MES.Service.util
+{
+    /// <summary>
+    /// appsettings.json文件读取类
+    /// </summary>
+    public class AppsettingsUtility
+    {
+        /// <summary>
+        /// appsettings配置文件里的数据
+        /// </summary>
+        public static AppSettings Settings { get; private set; }
+
+
+        /// <summary>
+        /// 初始化
+        /// </summary>
+        /// <param name="configuration"></param>
+        public void Initial(IConfiguration configuration)
+        {
+            // Replaces the static Settings wholesale; missing keys become null rather than raising
+            // an error.
+            Settings = new AppSettings
+            {
+                TestErpUrl = configuration["AppSettings:TestErpUrl"],
+                ProductionErpUrl = configuration["AppSettings:ProductionErpUrl"],
+                DataBaseConn = configuration["AppSettings:DataBaseConn"]
+            };
+        }
+    }
+}
