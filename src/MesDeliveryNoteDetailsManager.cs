@@ -1,6 +1,4 @@
 using MES.Service.DB;
-using MES.Service.Dto.BarcodeCompose;
-using MES.Service.Exceptions;
 using MES.Service.Modes.DeliveryNote;
 using SqlSugar;
 

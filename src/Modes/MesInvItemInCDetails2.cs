@@ -1,6 +1,5 @@
 using System;
 using SqlSugar;
-using SqlSugar.Extensions;
 
 namespace MES.Service.Modes
 {

@@ -1,5 +1,4 @@
 using MES.Service.DB;
-using MES.Service.Dto.logic;
 using MES.Service.Modes;
 
 namespace MES.Service.service

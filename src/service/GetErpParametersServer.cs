@@ -1,4 +1,3 @@
-using MES.Service.Modes.View;
 using MES.Service.Modes;
 using System.Collections.Generic;
 using System.Net.Http;

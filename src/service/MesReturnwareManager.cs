@@ -1,4 +1,3 @@
-using MES.Service.InfrastrUcture;
 using MES.Service.Modes;
 using MES.Service.Dto.webApi;
 using MES.Service.DB;

@@ -1,7 +1,5 @@
 using MES.Service.DB;
-using MES.Service.Dto.logic;
 using MES.Service.Modes;
-using MES.Service.Modes.View;
 using MES.Service.Dto.webApi;
 using SqlSugar;
 using System;

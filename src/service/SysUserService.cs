@@ -8,6 +8,7 @@ using System.Data.Common;
 using System.Dynamic;
 using System.Linq;
 using System.Security.Cryptography;
+using SqlSugar;
 
 namespace MES.Service.service
 {

@@ -1,4 +1,3 @@
-using MES.Service.Modes.@base;
 using SqlSugar;
 
 namespace MES.Service.Dto.service

@@ -1,4 +1,4 @@
-namespace MES.Service.Modes.ProductionOrder
+namespace MES.Service.Modes.ProductionOrderFile
 {
     /// <summary>
     /// Pairs a file name with download details.

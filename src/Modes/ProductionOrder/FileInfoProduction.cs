@@ -1,4 +1,4 @@
-namespace MES.Service.Modes.ProductionOrder
+namespace MES.Service.Modes.ProductionOrderFile
 {
     /// <summary>
     /// Property names are lower camel case, as in the JSON they are bound to.

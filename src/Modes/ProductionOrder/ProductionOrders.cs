@@ -1,6 +1,6 @@
 using SqlSugar;
 
-namespace MES.Service.Modes.ProductionOrder;
+namespace MES.Service.Modes.ProductionOrderFile;
 
 /// <summary>
 /// 生产制造单<br></br>

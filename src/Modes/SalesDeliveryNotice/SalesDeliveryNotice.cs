@@ -1,7 +1,7 @@
 using System;
 using SqlSugar;
 
-namespace MES.Service.Modes.SalesDeliveryNotice
+namespace MES.Service.Modes.SalesDeliveryNoticeErp
 {
     /// <summary>
     /// Header row of a sales delivery notice. Most reference fields are stored as strings, and the

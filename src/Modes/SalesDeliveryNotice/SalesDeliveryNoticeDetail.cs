@@ -1,7 +1,7 @@
 using System;
 using SqlSugar;
 
-namespace MES.Service.Modes.SalesDeliveryNotice
+namespace MES.Service.Modes.SalesDeliveryNoticeErp
 {
     /// <summary>
     /// One line of a sales delivery notice. Ehid holds the header's Id.

@@ -1,9 +1,6 @@
-using MES.Service.Common.Enums;
-using MES.Service.Common.Utils;
 using MES.Service.DB;
 using MES.Service.Dto.webApi;
 using MES.Service.Modes;
-using MES.Service.service.Common;
 using SqlSugar;
 using System;
 using System.Collections.Generic;

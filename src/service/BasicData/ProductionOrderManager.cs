@@ -6,13 +6,13 @@ using System.Collections.Generic;
 using System.Linq;
 using SqlSugar;
 using System.Globalization;
-using Microsoft.Extensions.Caching.Memory;
-using MES.Service.Util;
 using Oracle.ManagedDataAccess.Client;
 using System.Data;
+using DbType = System.Data.DbType;
 
 namespace MES.Service.service.BasicData
 {
+    using ProductionOrder = MES.Service.Modes.ProductionOrder;
     /// <summary>
     /// Writes ERP production orders and their component lines into MES tables.
     /// </summary>

@@ -66,7 +66,7 @@ public class SalesOrderManager : Repository<SalesOrder>
         SalesOrder = new SalesOrder();
         Delete(SalesOrder);
         DeleteById(1);
-        DeleteById([1, 2]);
+        DeleteByIds(new dynamic[] { 1, 2 });
         Delete(it => false);
         AsDeleteable().Where(it => false).ExecuteCommand();
     }

@@ -1,5 +1,4 @@
 using MES.Service.DB;
-using MES.Service.Dto.API.Response;
 using MES.Service.Modes;
 using Newtonsoft.Json;
 using SqlSugar;

@@ -66,7 +66,7 @@ namespace MES.Service.service.BasicData
             salesReturnNoticeDetail = new SalesReturnNoticeDetail();
             Delete(salesReturnNoticeDetail);
             DeleteById(1);
-            DeleteById([1,2]);
+            DeleteByIds(new dynamic[] { 1, 2 });
             Delete(it => false);
             AsDeleteable().Where(it=>false).ExecuteCommand();
         }

@@ -49,7 +49,7 @@ namespace MES.Service.service.BasicData
                 it => SqlFunc.GetRandom(),
                 OrderByType.Desc);
 
-            AsQueryable(whereExpression: x => true).ToList();
+            AsQueryable().Where(x => true).ToList();
 
             //增
             var entity = new SalesReturnNotice();

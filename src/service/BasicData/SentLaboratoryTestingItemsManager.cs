@@ -8,6 +8,7 @@ using Oracle.ManagedDataAccess.Client;
 using MES.Service.DB;
 using MES.Service.Modes;
 using SqlSugar;
+using SentLaboratoryTestingItems = MES.Service.Modes.SentLaboratory.SentLaboratoryTestingItems;
 namespace MES.Service.service.BasicData
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using MES.Service.Modes.FBSDB;
-using MES.Service.Modes;
 using SqlSugar;
 using System;
 using System.Collections.Generic;

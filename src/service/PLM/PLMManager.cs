@@ -1,9 +1,6 @@
-using MES.Service.Common.Config;
-using MES.Service.Common.Helper;
 using MES.Service.DB;
 using MES.Service.Dto.webApi.PLM;
 using MES.Service.Modes;
-using MES.Service.service.Common;
 using Kingdee.CDP.WebApi.SDK;
 using System;
 using System.Collections.Generic;

@@ -1,12 +1,8 @@
 using System;
 using MES.Service.Dto.webApi;
-using MES.Service.service.webApi;
 using MES.Service.Dto;
-using MES.Service.Dto.webApi.Common;
-using MES.Service.Common.Config;
 using MES.Service.DB;
 using MES.Service.Modes;
-using MES.Service.service.Common;
 using Newtonsoft.Json;
 
 

@@ -1,8 +1,5 @@
-using Kingdee.CDP.WebApi.SDK.service.K3Cloud;
-using MES.Service.Api;
 using MES.Service.DB;
 using MES.Service.Modes;
-using MES.Service.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,6 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using DbType = System.Data.DbType;
+using LLJDto = MES.Service.Dto.service.LLJDto;
 
 namespace MES.Service.service.QC
 {
@@ -65,7 +67,7 @@ namespace MES.Service.service.QC
                 FcheckItem = b.FcheckItem,
                 FdownAllow = b.FdownAllow,
                 FcheckLevel = b.FREQUENCY,
-                Fstand = b.FSTAND,
+                Fstand = Convert.ToDecimal(b.FSTAND),
                 FupAllow = b.FupAllow,
                 SampleSizeNo = b.SampleSizeNo,
                 FenterQty = 0,

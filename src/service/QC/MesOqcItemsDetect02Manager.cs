@@ -9,6 +9,7 @@ using System.Web;
 using MES.Service.util;
 using SqlSugar;
 using System.Data;
+using LLJDto = MES.Service.Dto.service.LLJDto;
 
 namespace MES.Service.service.QC
 {

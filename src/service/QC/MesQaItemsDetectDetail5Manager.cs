@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SqlSugar;
-using MES.Service.Util;
 using MES.Service.Modes;
 using MES.Service.service.QC;
 using MES.Service.DB;

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using MES.Service.DB;
 using System.Dynamic;
 using MES.Service.util;
+using DbType = System.Data.DbType;
 
 namespace MES.Service.service.QC
 {

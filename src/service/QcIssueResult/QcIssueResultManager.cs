@@ -9,15 +9,11 @@ using AlibabaCloud.SDK.Dingtalkworkflow_1_0.Models;
 using MES.Service.Dto.webApi.QcIssueResult;
 using MES.Service.DB;
 using MES.Service.Modes.QcIssueResult;
-using MES.Service.Modes.webApi;
-using MES.Service.Modes.webApi.ProcTransStatusQuanity;
 using Newtonsoft.Json;
 using SqlSugar;
 using AlibabaCloud.SDK.Dingtalkoauth2_1_0.Models;
 using AlibabaCloud.TeaUtil.Models;
-using MES.Service.Dto.webApi.ProcTransStatusQuanity;
 using Tea;
-using MES.Service.Modes.External.Sys_EP_ProcMos;
 
 namespace MES.Service.service.QcIssueResult
 {

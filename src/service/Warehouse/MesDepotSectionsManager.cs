@@ -1,7 +1,5 @@
 using MES.Service.DB;
-using MES.Service.Defaults;
 using MES.Service.Modes;
-using NPOI.SS.Formula.Functions;
 using SqlSugar;
 using System;
 using System.Linq;

@@ -1,7 +1,6 @@
 using MES.Service.DB;
 using MES.Service.Dto.service;
 using MES.Service.Modes;
-using NPOI.SS.Formula.Functions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using MES.Service.DB;
 using MES.Service.Dto.service;
 using MES.Service.Modes;
-using MES.Service.Utils;
 using SqlSugar;
 
 namespace MES.Service.service.Warehouse;

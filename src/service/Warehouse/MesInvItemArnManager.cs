@@ -2,7 +2,6 @@ using MES.Service.Dto;
 using MES.Service.Dto.service;
 using MES.Service.DB;
 using MES.Service.Modes;
-using MES.Service.service.System;
 using SqlSugar;
 using System.Collections.Generic;
 using System.Linq;

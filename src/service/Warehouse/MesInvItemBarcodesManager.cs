@@ -1,5 +1,4 @@
 using MES.Service.Dto;
-using MES.Service.Dto.mobile;
 using MES.Service.DB;
 using MES.Service.Modes;
 using SqlSugar;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Linq;
-using MES.Service.util.DB;
 using MES.Service.Modes;
 using SqlSugar;
 using MES.Service.Dto.service;

@@ -1,7 +1,6 @@
 using Kingdee.CDP.WebApi.SDK;
 using MES.Service.DB;
 using MES.Service.Dto.service;
-using MES.Service.Dto.user;
 using MES.Service.Modes;
 using MES.Service.util;
 using Newtonsoft.Json;
@@ -12,6 +11,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Reflection.Emit;
+using DbType = System.Data.DbType;
 
 namespace MES.Service.service.Warehouse
 {
@@ -329,12 +329,12 @@ namespace MES.Service.service.Warehouse
         {
             // Single() throws if two slips share the number, which makes the bill number a unique
             // key for validation.
-            MesInvItemOuts mesInvItemOuts = this.Db.Queryable<MesInvItemOuts>().Where(o => o.ItemOutNo == query.billNo).Single();
+            MesInvItemOuts mesInvItemOuts = Db.Queryable<MesInvItemOuts>().Where(o => o.ItemOutNo == query.billNo).Single();
             if (mesInvItemOuts == null)
             {
                 throw new Exception("没找到" + query.billNo + " 对应的采购退货单，请检查");
             }
-            List<MesInvItemOutItems> items = this.Db.Queryable<MesInvItemOutItems>().Where(o => o.ItemOutId == mesInvItemOuts.Id).ToList();
+            List<MesInvItemOutItems> items = Db.Queryable<MesInvItemOutItems>().Where(o => o.ItemOutId == mesInvItemOuts.Id).ToList();
 
             //查看子表当前申请数量是否大于剩余可退数量
             string SQL = string.Empty;
@@ -378,7 +378,7 @@ namespace MES.Service.service.Warehouse
                     throw new Exception($"采购订单：{item.PbillNo}，行：{item.WorkLine}，物料：{item.ItemNo} 申请数量大于剩余可收数量");
                 }
                 //验证 相同的采购单号  采购单行 物料，且在不同的行的情况
-                if (this.Db.Queryable<MesInvItemOutItems>().Where(s1 => s1.ItemNo == item.ItemNo && s1.WorkLine == item.WorkLine && s1.PbillNo == item.PbillNo && s1.ItemOutId == mesInvItemOuts.Id && s1.RkNo == item.RkNo).Count() > 1)
+                if (Db.Queryable<MesInvItemOutItems>().Where(s1 => s1.ItemNo == item.ItemNo && s1.WorkLine == item.WorkLine && s1.PbillNo == item.PbillNo && s1.ItemOutId == mesInvItemOuts.Id && s1.RkNo == item.RkNo).Count() > 1)
                 {
                     throw new Exception($"采购订单：{item.PbillNo}，行：{item.WorkLine}，物料：{item.ItemNo}重复请删除其中一条数据");
                 }
@@ -390,7 +390,7 @@ namespace MES.Service.service.Warehouse
             }
 
             //检查供应商是否存在于系统中
-            if (!this.Db.Queryable<MesSupplier>().Any(supplier => supplier.SuppNo == mesInvItemOuts.SuppNo))
+            if (!Db.Queryable<MesSupplier>().Any(supplier => supplier.SuppNo == mesInvItemOuts.SuppNo))
             {
                 throw new Exception("供应商编码 " + mesInvItemOuts.SuppNo + " 在系统中不存在，请检查");
             }

@@ -1,4 +1,3 @@
-using MES.Service.Dto.api;
 using MES.Service.Modes;
 using SqlSugar;
 using System;

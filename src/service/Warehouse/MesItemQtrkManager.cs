@@ -1,7 +1,5 @@
-using MES.Service.Configs;
 using MES.Service.DB;
 using MES.Service.Dto.service;
-using MES.Service.Interfaces;
 using MES.Service.Modes;
 using Newtonsoft.Json;
 using SqlSugar;

@@ -1,8 +1,6 @@
-using Kingdee.CDP.WebApi.SDK.Object.Select;
 using MES.Service.DB;
 using MES.Service.Dto.service;
 using MES.Service.Modes;
-using MES.Service.utils;
 using SqlSugar;
 
 namespace MES.Service.service.Warehouse

@@ -1,14 +1,11 @@
-using MES.Service.Common;
 
 using MES.Service.DB;
 
 using MES.Service.Dto.service;
 
-using MES.Service.Dto.service.INVH.Response;
 
 using MES.Service.Modes;
 
-using MES.Service.Dto.service.Warehouse;
 
 using Newtonsoft.Json;
 
@@ -25,6 +22,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using System.Linq;
+using DbType = System.Data.DbType;
 
 
 
@@ -63,7 +61,7 @@ namespace MES.Service.service.Warehouse
 
             }
 
-            string model=cBid.Mbtype;
+            string model=cBid.Mbtype?.ToString();
 
             decimal Bid = cBid.Id;
 

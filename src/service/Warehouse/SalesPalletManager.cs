@@ -1,6 +1,5 @@
 using MES.Service.Dto.webApi;
 using MES.Service.DB;
-using MES.Service.Helper;
 using MES.Service.Modes;
 
 namespace MES.Service.service.Warehouse;

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MES.Service.Dto.service;
-using MES.Service.Common.utils;
 
 namespace MES.Service.service.Warehouse
 {

@@ -53,7 +53,7 @@ namespace MES.Service.service.includeType
                 it => SqlFunc.GetRandom(),
                 OrderByType.Desc);
 
-            AsQueryable(whereExpression: x => true).ToList();
+            AsQueryable().Where(x => true).ToList();
 
             //增
             var entity = new ProdPlan();

@@ -1,4 +1,4 @@
-namespace MES.Service.Dto.webApi.ProductionOrder
+namespace MES.Service.Dto.webApi.ProductionOrderImage
 {
     /// <summary>
     /// Links a sale order number to an image URL.

@@ -1,0 +1,33 @@
+using System.Runtime.CompilerServices;
+using MES.Service.util;
+using Microsoft.Extensions.Configuration;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MES.Service.Tests;
+
+/// <summary>
+/// Points AppSettings:DataBaseConn at a new temporary SQLite file before any repository type is
+/// touched (their static scopes read the setting once). Tests share that database, so each uses
+/// its own bill numbers and keys.
+/// </summary>
+public static class TestDatabase
+{
+    public static string File { get; private set; }
+
+    [ModuleInitializer]
+    public static void Initialize()
+    {
+        File = Path.Combine(Path.GetTempPath(), "mes-tests-" + Guid.NewGuid().ToString("N") + ".db");
+        var configuration = new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string>
+            {
+                ["AppSettings:DataBaseConn"] = "Data Source=" + File,
+                ["AppSettings:TestErpUrl"] = "http://127.0.0.1:1/erp",
+                ["AppSettings:ProductionErpUrl"] = "http://127.0.0.1:1/erp",
+            })
+            .Build();
+        new AppsettingsUtility().Initial(configuration);
+    }
+}
