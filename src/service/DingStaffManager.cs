@@ -115,7 +115,7 @@ namespace MES.Service.service
         public  async Task<bool> GetDingData()
         {
             // The app key and secret are inside this URL and are sent as query parameters.
-            string tokenApi = "https://oapi.dingtalk.com/gettoken?appkey=YOUR_APP_KEY&appsecret=YOUR_APP_SECRET";
+            string tokenApi = util.AppsettingsUtility.Settings.DingTalkApiUrl + "/gettoken?appkey=YOUR_APP_KEY&appsecret=YOUR_APP_SECRET";
 
             // Every existing DING_STAFF row is removed before any request is made.
             DingStaffManager.Db.Deleteable<DingStaff>().ExecuteCommand();
@@ -135,7 +135,7 @@ namespace MES.Service.service
                 if (string.IsNullOrEmpty(accessToken))
                     return false;
                 // 获取部门列表
-                string departApi = $"https://oapi.dingtalk.com/department/list?access_token={accessToken}";
+                string departApi = util.AppsettingsUtility.Settings.DingTalkApiUrl + $"/department/list?access_token={accessToken}";
                 var departResponse = await http.GetStringAsync(departApi);
                 var departJson = JObject.Parse(departResponse);
 
@@ -160,7 +160,7 @@ namespace MES.Service.service
                     do
                     {
                         // size=100 asks for up to 100 users per page.
-                        string userApi = $"https://oapi.dingtalk.com/topapi/v2/user/list?access_token={accessToken}&dept_id={deptId}&cursor={cursor}&size=100";
+                        string userApi = util.AppsettingsUtility.Settings.DingTalkApiUrl + $"/topapi/v2/user/list?access_token={accessToken}&dept_id={deptId}&cursor={cursor}&size=100";
 
                         var userResp = await http.GetStringAsync(userApi);
                         var userJson = JObject.Parse(userResp);

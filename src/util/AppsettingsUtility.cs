@@ -26,7 +26,11 @@ namespace MES.Service.util
             {
                 TestErpUrl = configuration["AppSettings:TestErpUrl"],
                 ProductionErpUrl = configuration["AppSettings:ProductionErpUrl"],
-                DataBaseConn = configuration["AppSettings:DataBaseConn"]
+                DataBaseConn = configuration["AppSettings:DataBaseConn"],
+                WmsUrl = configuration["AppSettings:WmsUrl"],
+                DingTalkApiUrl = configuration["AppSettings:DingTalkApiUrl"],
+                K3CloudUrl = configuration["AppSettings:K3CloudUrl"],
+                PlmWarehouseUrl = configuration["AppSettings:PlmWarehouseUrl"]
             };
         }
     }

@@ -8,5 +8,9 @@ namespace MES.Service.Dto.@base
         public string TestErpUrl { set; get; }
         public string ProductionErpUrl { set; get; }
         public string DataBaseConn { set; get; }
+        public string WmsUrl { set; get; }
+        public string DingTalkApiUrl { set; get; }
+        public string K3CloudUrl { set; get; }
+        public string PlmWarehouseUrl { set; get; }
     }
 }

@@ -7,8 +7,8 @@ namespace MES.Service.service.PLM;
 
 public class WarehouseDownloadDoc
 {
-    private readonly string _cloudUrl = "http://203.0.113.10:5050/k3cloud";
-    private readonly string _warehouse = "http://192.168.1.90/CloudPLMWarehouse";
+    private readonly string _cloudUrl = util.AppsettingsUtility.Settings.K3CloudUrl;
+    private readonly string _warehouse = util.AppsettingsUtility.Settings.PlmWarehouseUrl;
 
     /// <summary>
     ///   获取金蝶文档系统访问的授权参数
@@ -23,7 +23,7 @@ public class WarehouseDownloadDoc
             var result =
                 "{\"ap1\":{ \"AcctID\":\"<ACCT_ID>\",\"Username\":\"Administrator\",\"Password\":\"<PASSWORD>\",\"Lcid\":2052,\"AuthenticateType\":1,\"PasswordIsEncrypted\":\"false\",\"ClientInfo\":{\"ClientType\":8}}";
             var a = GetResponse(
-                "http://203.0.113.10:5050/k3cloud/Kingdee.BOS.ServiceFacade.ServicesStub.User.UserService.ValidateLoginInfo.common.kdsvc", result,
+                _cloudUrl + "/Kingdee.BOS.ServiceFacade.ServicesStub.User.UserService.ValidateLoginInfo.common.kdsvc", result,
                 header);
             var resonse = (HttpWebResponse)a;
             var resultMessag = new StreamReader(resonse.GetResponseStream(), Encoding.UTF8).ReadToEnd();

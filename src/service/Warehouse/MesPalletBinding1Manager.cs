@@ -17,7 +17,7 @@ public class MesPalletBinding1Manager : DB.Repository<MesPalletBinding1>
         try
         {
             // 构建API请求URL
-            string apiUrl = "http://api.warehouse.example/bu/storage/pallet/getTransferList";
+            string apiUrl = util.AppsettingsUtility.Settings.WmsUrl + "/bu/storage/pallet/getTransferList";
             var requestData = new { StackCode = palletBinding.StackCode };
             string jsonContent = Newtonsoft.Json.JsonConvert.SerializeObject(requestData);
             var content = new StringContent(jsonContent, System.Text.Encoding.UTF8, "application/json");
