@@ -180,7 +180,7 @@ namespace MES.Service.service
                             }
                         }
 
-                        cursor++;
+                        cursor = result?["next_cursor"]?.Value<int?>() ?? 0;
 
                     } while (hasMore);
 

@@ -21,7 +21,7 @@ public class WarehouseDownloadDoc
         {
             Dictionary<string, string> header = new Dictionary<string, string>();
             var result =
-                "{\"ap1\":{ \"AcctID\":\"<ACCT_ID>\",\"Username\":\"Administrator\",\"Password\":\"<PASSWORD>\",\"Lcid\":2052,\"AuthenticateType\":1,\"PasswordIsEncrypted\":\"false\",\"ClientInfo\":{\"ClientType\":8}}";
+                "{\"ap1\":{ \"AcctID\":\"<ACCT_ID>\",\"Username\":\"Administrator\",\"Password\":\"<PASSWORD>\",\"Lcid\":2052,\"AuthenticateType\":1,\"PasswordIsEncrypted\":\"false\",\"ClientInfo\":{\"ClientType\":8}}}";
             var a = GetResponse(
                 _cloudUrl + "/Kingdee.BOS.ServiceFacade.ServicesStub.User.UserService.ValidateLoginInfo.common.kdsvc", result,
                 header);
