@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using MES.Service.util;
 using Microsoft.Extensions.Configuration;
+using SqlSugar;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -30,4 +31,9 @@ public static class TestDatabase
             .Build();
         new AppsettingsUtility().Initial(configuration);
     }
+
+    /// <summary>A client on the test database, for rows a test needs that no job writes.</summary>
+    public static SqlSugarClient Db => new(new ConnectionConfig { ConnectionString = AppsettingsUtility.Settings.DataBaseConn, DbType = DbType.Oracle });
+
+    public static void Seed<T>(params T[] rows) where T : class, new() => Db.Insertable(rows.ToList()).ExecuteCommand();
 }
