@@ -6,7 +6,7 @@ namespace MES.Service.DB
 {
     /// <summary>
     /// Every method opens and disposes its own connection, so calls share no session or transaction
-    /// unless ExecuteNonQueryWithTransaction is handed one.
+    /// unless the *WithTransaction methods are handed the one BeginTransaction opened.
     /// </summary>
     public class OracleSQLHelper
     {
@@ -77,6 +77,57 @@ namespace MES.Service.DB
             }
         }
 
+        /// <summary>
+        /// Opens a connection and begins a transaction on it. The caller commits or rolls back and
+        /// then hands the connection to CloseConnection.
+        /// </summary>
+        public (OracleConnection conn, OracleTransaction trans) BeginTransaction()
+        {
+            var connection = new OracleConnection(_connectionString);
+            connection.Open();
+            return (connection, connection.BeginTransaction());
+        }
+
+        /// <summary>
+        /// Runs a statement with parameters inside the caller's transaction. Parameters bind by
+        /// name, so a name used twice in the text takes one parameter.
+        /// </summary>
+        public int ExecuteNonQueryWithTransaction(string query, OracleParameter[] parameters, OracleConnection connection, OracleTransaction transaction)
+        {
+            using (var cmd = connection.CreateCommand())
+            {
+                cmd.Transaction = transaction;
+                cmd.CommandText = query;
+                cmd.BindByName = true;
+                cmd.Parameters.AddRange(parameters);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Like ExecuteScalar, inside the caller's transaction, with parameters bound by name.
+        /// </summary>
+        public object ExecuteScalarWithTransaction(OracleConnection connection, OracleTransaction transaction, string query, params OracleParameter[] parameters)
+        {
+            using (var cmd = connection.CreateCommand())
+            {
+                cmd.Transaction = transaction;
+                cmd.CommandText = query;
+                cmd.BindByName = true;
+                cmd.Parameters.AddRange(parameters);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// Closes and disposes a connection from BeginTransaction.
+        /// </summary>
+        public void CloseConnection(OracleConnection connection)
+        {
+            connection?.Close();
+            connection?.Dispose();
+        }
+
         public int ExecuteTransaction(string query1)
         {
             using (var connection = new OracleConnection(_connectionString))
@@ -111,6 +162,24 @@ namespace MES.Service.DB
                     connection.Open();
                     // Returns the first column of the first row, null when there are no rows, and
                     // DBNull.Value when that cell is null.
+                    return command.ExecuteScalar();
+                }
+            }
+        }
+
+        public object ExecuteScalar(string query, CommandType commandType, OracleParameter[] parameters)
+        {
+            using (OracleConnection connection = new OracleConnection(_connectionString))
+            {
+                using (OracleCommand command = new OracleCommand(query, connection))
+                {
+                    command.CommandType = commandType;
+                    command.BindByName = true;
+                    if (parameters != null)
+                    {
+                        command.Parameters.AddRange(parameters);
+                    }
+                    connection.Open();
                     return command.ExecuteScalar();
                 }
             }

@@ -206,5 +206,13 @@ namespace MES.Service.Modes
            [SugarColumn(ColumnName = "SUPP_NO")]
            public string SuppNo { get; set; }
 
+           /// <summary>
+           /// Desc:收货单据类型
+           /// Default:
+           /// Nullable:True
+           /// </summary>           
+           [SugarColumn(ColumnName = "RECEIVE_BILL_TYPE")]
+           public decimal? ReceiveBillType { get; set; }
+
     }
 }

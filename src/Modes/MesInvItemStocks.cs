@@ -120,5 +120,20 @@ namespace MES.Service.Modes
 
         [SugarColumn(ColumnName = "LINE_K3ID")]
         public decimal? LineK3id { get; set; }
+
+        /// <summary>
+        /// The pallet (stack) code the barcode is loaded on.
+        /// </summary>
+        [SugarColumn(ColumnName = "STACKCODE")]
+        public string StackCode { get; set; }
+
+        /// <summary>
+        /// Not stored: filled from MES_ITEMS for the caller.
+        /// </summary>
+        [SugarColumn(IsIgnore = true)]
+        public string ItemName { get; set; }
+
+        [SugarColumn(IsIgnore = true)]
+        public string ItemModel { get; set; }
     }
 }

@@ -204,5 +204,8 @@ namespace MES.Service.Modes
 
         [SugarColumn(ColumnName = "FMRMODE")]
         public string Fmrmode { get; set; }
+
+        [SugarColumn(ColumnName = "REMARKS")]
+        public string Remarks { get; set; }
     }
 }

@@ -186,5 +186,17 @@ namespace MES.Service.Modes
         /// </summary>
         [SugarColumn(ColumnName="LASTUPDATE_DATE")]
         public DateTime? LastupdateDate { get; set; }
+
+        /// <summary>
+        /// REMARKS
+        /// </summary>
+        [SugarColumn(ColumnName="REMARKS")]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// Not stored: the count of "×" sample rows, set by the caller that reads the item.
+        /// </summary>
+        [SugarColumn(IsIgnore = true)]
+        public int? Unqualified { get; set; }
     }
 }

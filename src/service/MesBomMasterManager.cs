@@ -163,7 +163,7 @@ public class MesBomMasterManager : Repository<MesBomMaster>
             Fbomuse = ErpBom.Fbomuse,
             Fgroup = ErpBom.Fgroup,
             Fnumber = ErpBom.Fnumber,
-            FUnwBomBb = ErpBom.FUnwBomBb,
+            FGaldetecBomBb = ErpBom.FGaldetecBomBb,
             EffectiveDate = ErpBom.EffectiveDate,
             ExpirationDate = ErpBom.ExpirationDate,
             Fmaterialid = ErpBom.Fmaterialid,
@@ -184,7 +184,7 @@ public class MesBomMasterManager : Repository<MesBomMaster>
             CreateOrganization = ErpBom.CreateOrganization,
             UsingOrganization = ErpBom.UsingOrganization,
             Routing = ErpBom.Routing,
-            FUnwTextTpgy = ErpBom.FUnwTextTpgy,
+            FGaldetecTextTpgy = ErpBom.FGaldetecTextTpgy,
             BomUpdateType = ErpBom.BomUpdateType
         };
         return MesBom;
@@ -216,7 +216,7 @@ public class MesBomMasterManager : Repository<MesBomMaster>
                 Fchilditemproperty = ErpBom.Fchilditemproperty,
                 Fsupplytype = ErpBom.Fsupplytype,
                 Fmaterialtype = ErpBom.Fmaterialtype,
-                FUnwBzds1 = ErpBom.FUnwBzds1,
+                FGaldetecBzds1 = ErpBom.FGaldetecBzds1,
                 Fchildunitid = ErpBom.Fchildunitid,
                 Fdosagetype = ErpBom.Fdosagetype,
                 Fbomid = ErpBom.Fbomid,
@@ -228,7 +228,7 @@ public class MesBomMasterManager : Repository<MesBomMaster>
                 Fexpiredate = ErpBom.Fexpiredate,
                 Fissuetype = ErpBom.Fissuetype,
                 Fnetdemandrate = ErpBom.Fnetdemandrate,
-                FUnwTextTpgyZ = ErpBom.FUnwTextTpgyZ,
+                FGaldetecTextTpgyZ = ErpBom.FGaldetecTextTpgyZ,
                 Fbackflushtype = ErpBom.Fbackflushtype,
                 Fovercontrolmode = ErpBom.Fovercontrolmode,
                 Fbpminissueqty = ErpBom.Fbpminissueqty,
@@ -237,7 +237,7 @@ public class MesBomMasterManager : Repository<MesBomMaster>
                 Foptqueue = ErpBom.Foptqueue,
                 Foperid = ErpBom.Foperid,
                 Fprocessid = ErpBom.Fprocessid,
-                FUnwJjds1 =ErpBom.FUnwJjds1
+                FGaldetecJjds1 =ErpBom.FGaldetecJjds1
                 
             };
             results.Add(MesBom);

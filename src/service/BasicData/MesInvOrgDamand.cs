@@ -198,6 +198,7 @@ namespace MES.Service.service.BasicData
                 FXifgTextRe5 = MesInvOrgdamand.F_XIFG_Text_re5,
                 FXifgIntegerTzk = MesInvOrgdamand.F_XIFG_Integer_tzk.ToString(),
                 Id = string.IsNullOrEmpty(MesInvOrgdamand.FID) ? default(decimal?) : Convert.ToDecimal(MesInvOrgdamand.FID),
+                Type = MesInvOrgdamand.Type,
             };
         }
         private bool UpdateMesInvOrgdamandtatusBatch(SqlSugarScope db, List<MesInvOrgdamand> itemList, string status)

@@ -150,7 +150,7 @@ namespace MES.Service.service.BasicData
             var productionOrder = new ProductionOrder
             {
                 OrderNo = erpDto.FBillNo,//工单号
-                SmtProcessAttr = erpDto.F_GALDETEC_Text_tpgy,//制程属性
+                SmtProcessAttr = erpDto.F_UNW_Text_tpgy,//制程属性
                 Warehouse = erpDto.FStockID,//入库仓库
                 OrderDate = ConvertDate(erpDto.FDate),//下达日期
                 OrderType = erpDto.FBillType, //订单类型
@@ -167,7 +167,7 @@ namespace MES.Service.service.BasicData
                 TrackingNo = erpDto.FMTONO,
                 BatchNo = erpDto.FLot,
                 BomVersion = erpDto.FBomId,
-                SalesOrderNo = erpDto.F_GALDETEC_XSDDH,
+                SalesOrderNo = erpDto.F_UNW_XSDDH,
                 GenerationMethod = erpDto.FCreateType,
                 ErpProductionOrderId = erpDto.FSUBID,
                 ErpProductionOrderLineNo = erpDto.FSUBBILLNOSEQ,
@@ -219,7 +219,7 @@ namespace MES.Service.service.BasicData
                     BatchNo = erpDto.FLot,
                     Warehouse = erpDto.FStockID,
                     IssuingMethod = erpDto.FIssueType,
-                    Process = erpDto.F_GALDETEC_Text_tpgy_Z,
+                    Process = erpDto.F_UNW_Text_tpgy_Z,
                     Unit = erpDto.FUnitID2,
                     SupplyingType = erpDto.FSupplyType,
                     Numerator = Convert.ToDouble(erpDto.FNumerator),
@@ -229,7 +229,7 @@ namespace MES.Service.service.BasicData
                     FixedLoss = Convert.ToDecimal(erpDto.FFixScrapQty),
                     VariableLossRate = erpDto.FScrapRate,
                     SubItemType = erpDto.FMaterialType,
-                    SalesOrderNo = erpDto.F_GALDETEC_Text_xsddh,
+                    SalesOrderNo = erpDto.F_UNW_Text_xsddh,
                     ItemNo = erpDto.FReplaceGroup,
                     OwnerType = erpDto.FOwnerTypeId,
                     Owner = erpDto.FOwnerID2

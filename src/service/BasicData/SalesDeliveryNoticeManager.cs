@@ -140,7 +140,7 @@ namespace MES.Service.service.BasicData
 
             var f1 = DeleteById(salesDeliveryNotice.Id);
 
-            var f2 = db.Deleteable<SalesOrderDetail>().In(ids).ExecuteCommand() > 0;
+            var f2 = db.Deleteable<SalesDeliveryNoticeDetail>().In(ids).ExecuteCommand() > 0;
 
 
             // Both deletes must hit at least one row. If the header or the lines are already gone,
@@ -166,9 +166,9 @@ namespace MES.Service.service.BasicData
             // 先根据id删除,如果是修改会根据id删除,如果是新增不存在不会替换,不会删除掉别的单据的明细
             DeleteById(salesDeliveryNotice.Id);
 
-            // 根据主表id删除明细
+            // 根据主表ERP id删除明细
             if (salesDeliveryNoticeDetails.Count> 0) {
-                db.Deleteable<SalesOrderDetail>().Where(s => s.ErpId == salesDeliveryNotice.Id).ExecuteCommand();
+                db.Deleteable<SalesDeliveryNoticeDetail>().Where(s => s.ErpHeadId == salesDeliveryNotice.ErpId).ExecuteCommand();
             }
 
             // The header is inserted with the id from mapping: the stored id when one was found,

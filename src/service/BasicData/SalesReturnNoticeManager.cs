@@ -129,7 +129,7 @@ namespace MES.Service.service.BasicData
                 .ToArray();
 
             var un1 = DeleteById(salesReturnNotice.Id);
-            var un2 = db.Deleteable<SalesOrderDetail>()
+            var un2 = db.Deleteable<SalesReturnNoticeDetail>()
                 .In(ids).ExecuteCommand() > 0;
             // Both deletes must affect rows; if either affected none, the exception lets the
             // transaction drop the other delete too.
@@ -153,8 +153,8 @@ namespace MES.Service.service.BasicData
             // With no incoming details, existing detail rows are kept.
             if (salesReturnNoticeDetails.Count > 0)
             {
-                db.Deleteable<SalesOrderDetail>()
-                   .Where(s => s.ErpId == salesReturnNotice.Id)
+                db.Deleteable<SalesReturnNoticeDetail>()
+                   .Where(s => s.ErpHeadId == salesReturnNotice.ErpId)
                    .ExecuteCommand();
             }
             // Insert runs after the deletes so a reused id does not collide with the old row.

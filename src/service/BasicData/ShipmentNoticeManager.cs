@@ -11,15 +11,21 @@ namespace MES.Service.service.BasicData
     {
         private readonly ShipmentDetailManager shipmentDetailManager = new ShipmentDetailManager();
         /// <summary>
-        /// Both entities are built and discarded, so the result is always false and nothing is
-        /// written.
+        /// Stores the notice through this repository and its lines through shipmentDetailManager
+        /// in one transaction, as the sibling sync managers do; a failed insert throws and undoes
+        /// both.
         /// </summary>
         public bool Save(ErpShipment shipment)
         {
             var shipmentNotice = GetShipmentNotice(shipment.ShipmentNotice);
             var shipmentDetails = GetShipmentDetails(shipment.ShipmentDetails);
 
-            return false;
+            return UseTransaction(db =>
+            {
+                if (Insert(shipmentNotice) && shipmentDetailManager.InsertRange(shipmentDetails))
+                    return 1;
+                throw new NotImplementedException("插入失败");
+            }) > 0;
         }
         /// <summary>
         /// Null dates stay null; any other date must match yyyy-MM-dd HH:mm:ss or parsing throws.
@@ -39,6 +45,7 @@ namespace MES.Service.service.BasicData
                 CustCode = notice.FCustomerID,
                 ListNote = notice.FNote,
                 RepCode = notice.FSalesManID,
+                ErpId = notice.ERPId,
             };
         }
         private List<ShipmentDetail> GetShipmentDetails(List<ErpShipmentDetail> shipmentDetails)
@@ -57,7 +64,7 @@ namespace MES.Service.service.BasicData
                         Quantity = Convert.ToDouble(s.FQty),
                         BatchNo = s.FLot,
                         Remarks = s.FNoteEntry,
-                        OrderNo = s.F_GALDETEC_Text_xsddh,
+                        OrderNo = s.F_UNW_Text_xsddh,
                         OrderId = s.FSOEntryId,
                         BasePrice = Convert.ToDouble(s.FPrice),
                         WarehouseCode = s.FStockID,

@@ -148,6 +148,17 @@ namespace MES.Service.service.QC
         }
 
 
+        //根据 检验单号 获取检验项目 MES_QM_DETAIL  05 ，id 不为空时只取该项目
+        public List<MesQaItemsDetectDetail5> GetItems(string releaseNo, decimal? id)
+        {
+            var db = SqlSugarHelper.GetInstance();
+            return db.Queryable<MesQaItemsDetectDetail5>()
+                .Where(s => s.ReleaseNo == releaseNo)
+                .WhereIF(id != null, s => s.Id == id)
+                .ToList();
+        }
+
+
         //保存 检验结果  MES_QM_ITEMS_DETECT 01   MES_QM_DETAIL  05
         // 重新 计算判定结果。
         public int saveItem(LLJDto rkjDto)

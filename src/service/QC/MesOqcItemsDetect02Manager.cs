@@ -25,7 +25,7 @@ namespace MES.Service.service.QC
             var db = MES.Service.DB.Repository<MesOqcItemsDetect02>.Db;
             // A missing or unparsable Id becomes 0, which switches off the Id filter below.
             decimal id;
-            if (!decimal.TryParse(queryObj.Id.ToString(), out id))
+            if (!decimal.TryParse(queryObj.id, out id))
                 id = default;
             int totalCount = 0;
             var query = db.Queryable<MesOqcItemsDetect02, MesItems, SysUser, SysUser, MesDepots>((a, b, c, d, e) => new JoinQueryInfos(
@@ -35,8 +35,8 @@ namespace MES.Service.service.QC
                 JoinType.Left, a.DepotId == e.DepotId)
             )
             //检验结果
-            .WhereIF(StringUtil.IsNotNullOrEmpty(queryObj.Result) && "未完成".Equals(queryObj.Result), (a, b, c, d, e) => a.FcheckResu == null || a.Fsubmit == 0)
-            .WhereIF(StringUtil.IsNotNullOrEmpty(queryObj.Result) && !"未完成".Equals(queryObj.Result), (a, b, c, d, e) => a.FcheckResu != null && a.Fsubmit == 1)
+            .WhereIF(StringUtil.IsNotNullOrEmpty(queryObj.result) && "未完成".Equals(queryObj.result), (a, b, c, d, e) => a.FcheckResu == null || a.Fsubmit == 0)
+            .WhereIF(StringUtil.IsNotNullOrEmpty(queryObj.result) && !"未完成".Equals(queryObj.result), (a, b, c, d, e) => a.FcheckResu != null && a.Fsubmit == 1)
             .WhereIF(id > 0, (a, b, c, d, e) => a.Id == id)
             .OrderByDescending((a, b, c, d, e) => a.Id)
             .Select((a, b, c, d, e) => new MesOqcItemsDetect02()
@@ -157,8 +157,8 @@ namespace MES.Service.service.QC
                 var parameters = new List<SugarParameter>()
                 {
                     new SugarParameter("P_RELEASE_NO", mesOqcItemsDetect02.ReleaseNo,System.Data.DbType.String, System.Data.ParameterDirection.Input),
-                    new SugarParameter("P_ITEM_NO", mesOqcItemsDetect02.ItemNo,System.Data.DbType.String, System.Data.ParameterDirection.Input ),
-                    new SugarParameter("P_BILL_NO  ", "",System.Data.DbType.String, System.Data.ParameterDirection.Input ),
+                    new SugarParameter("P_ITEM_ID", mesOqcItemsDetect02.ItemNo,System.Data.DbType.String, System.Data.ParameterDirection.Input ),
+                    new SugarParameter("P_BILL_NO", "",System.Data.DbType.String, System.Data.ParameterDirection.Input ),
                     result,
                     text
                 };

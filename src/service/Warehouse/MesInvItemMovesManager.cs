@@ -35,6 +35,36 @@ namespace MES.Service.service.Warehouse
         }
 
         /// <summary>
+        /// Lists the barcodes scanned against the order; the item and supplier joins only add
+        /// display names.
+        /// </summary>
+        private List<MesInvItemMovesCDetails> GetItemMovesCDetails(WarehouseQuery query)
+        {
+            return Db.Queryable<MesInvItemMovesCDetails, MesItems, MesSupplier>((b, c, s) => new JoinQueryInfos(
+                    JoinType.Left, b.ItemNo == c.ItemNo && b.Company == c.Company && b.Factory == c.Factory,
+                    JoinType.Left, b.SuppNo == s.SuppNo))
+                .Where((b, c, s) => b.ItemMoveId == query.id)
+                .Select((b, c, s) => new MesInvItemMovesCDetails()
+                {
+                    Id = b.Id,
+                    ItemMoveId = b.ItemMoveId,
+                    ItemBarcode = b.ItemBarcode, //物料条码
+                    ItemNo = b.ItemNo, //物料编码
+                    LotNo = b.LotNo, //批次号
+                    Quantity = b.Quantity, //数量
+                    FromDepotsCode = b.FromDepotsCode, //来源库房
+                    FromDepotSectionsCode = b.FromDepotSectionsCode, //来源库区
+                    SuppNo = b.SuppNo, //供应商代码
+                    CreateBy = b.CreateBy,
+                    CreateDate = b.CreateDate,
+                    ItemName = c.ItemName,
+                    ItemModel = c.ItemModel,
+                    SuppName = s.SuppName
+                })
+                .ToList();
+        }
+
+        /// <summary>
         /// Lists one row per outgoing item of the order. QUANTITY_OK is the sum of scanned detail
         /// quantities for that order and item, and is null when nothing has been scanned. WLKC is
         /// the stock of the item in the order's source depot, and is 0 when there is no stock row.

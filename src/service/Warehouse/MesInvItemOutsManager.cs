@@ -80,6 +80,35 @@ namespace MES.Service.service.Warehouse
         }
 
         /// <summary>
+        /// Rows come from the item lines of one slip; the item and unit joins only add display
+        /// names.
+        /// </summary>
+        private List<MesInvItemOutItems> getProductionItemsList(WarehouseQuery query)
+        {
+            return Db.Queryable<MesInvItemOutItems, MesItems, MesUnit>(
+        (b, c, u) => new JoinQueryInfos(
+            JoinType.Left, b.ItemNo == c.ItemNo && b.Company == c.Company && b.Factory == c.Factory,
+            JoinType.Left, u.Id.ToString() == c.ItemUnit)
+    )
+    .Where((b, c, u) => b.ItemOutId == query.id)
+    .Select((b, c, u) => new MesInvItemOutItems()
+    {
+        Id = b.Id,
+        ItemOutId = b.ItemOutId,
+        ItemNo = b.ItemNo,//物料号
+        Quantity = b.Quantity,//数量
+        DepotCode = b.DepotCode,
+        DepotSectionCode = b.DepotSectionCode,
+        TaskNo = b.TaskNo,
+        Remark = b.Remark,
+        ItemName = c.ItemName,
+        ItemModel = c.ItemModel,
+        ItemUnit = u.Fname
+    })
+    .ToList();
+        }
+
+        /// <summary>
         /// Rows come from the colour/barcode detail table of one slip; the item and depot joins
         /// only add display names.
         /// </summary>
@@ -840,9 +869,8 @@ namespace MES.Service.service.Warehouse
         private string GetErpParameters(string billNo)
         {
             MesInvItemOuts itemOut = Db.Queryable<MesInvItemOuts>().Single(x => x.ItemOutNo == billNo);
-            // The ERP payload is built entirely by the database function. The trailing semicolon
-            // is part of the SQL text sent to Oracle.
-            string sql = "SELECT F_GENERATE_DATA_INSERTED(:billNo) FROM DUAL;";
+            // The ERP payload is built entirely by the database function.
+            string sql = "SELECT F_GENERATE_DATA_INSERTED(:billNo) FROM DUAL";
             string result = Db.Ado.SqlQuerySingle<string>(sql, new SugarParameter("billNo", billNo));
 
             // Single() returns null for an unknown number, and itemOut.Id then throws. The JSON

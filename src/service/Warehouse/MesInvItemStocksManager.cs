@@ -1,3 +1,4 @@
+using MES.Service.Dto.webApi;
 using MES.Service.Modes;
 using SqlSugar;
 using System;
@@ -71,6 +72,15 @@ namespace MES.Service.service.Warehouse
             this.Delete(it => false);
             this.AsDeleteable().Where(it => false).ExecuteCommand();
             //删除例子结束   
+        }
+
+        /// <summary>
+        /// 创建退料申请. SalesPalletManager.CreateSalesOrderShipping passes the stack codes as
+        /// ItemBarcodes. Nothing in this code tells what the request stores, so nothing is
+        /// written here yet.
+        /// </summary>
+        public void CreateReturnMaterialRequest(ItemStockQueryDto request)
+        {
         }
     }
 }

@@ -186,7 +186,7 @@ namespace MES.Service.service.Warehouse
             }
 
             // 获取新单号
-            string commandText = "SELECT getbillcode1('1000','1000','QCRK') FROM DUAL;";
+            string commandText = "SELECT getbillcode1('1000','1000','QCRK') FROM DUAL";
             // The database function issues the number; two concurrent first scans can each miss
             // the lookup and create separate headers.
             billNo = Db.Ado.SqlQuerySingle<string>(commandText);

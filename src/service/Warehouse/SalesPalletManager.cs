@@ -21,7 +21,7 @@ public partial class SalesPalletManager: Repository<SalesPallet>
             .LeftJoin<MesItems>((z, a, b, s) => s.Id.ToString() == b.MaterialId) // 关联物料表(通过二级表的MaterialId)
             .LeftJoin<MesUnit>((z, a, b, s, u) => u.Id.ToString() == b.SalesUnitId) // 关联计量单位表
             .LeftJoin<SysUser>((z, a, b, s, u, su) => su.Fcode == z.CheckUser) // 关联销售托盘表的CheckUser和系统用户表用户编码
-            .LeftJoin<MesDepots>((z, a, b, s, u, su, d) => d.DepotId.ToString() == b.Warehouse) // 根据明细表的仓库ID关联仓库表
+            .LeftJoin<MesDepots>((z, a, b, s, u, su, d) => d.DepotId.ToString() == b.WareHouse) // 根据明细表的仓库ID关联仓库表
             .Where((z, a, b, s, u, su, d) => z.SalesQuantity>0) // 添加默认条件：销售托盘表数量必须大于0
             .WhereIF(!string.IsNullOrEmpty(request.BillNo), (z, a, b, s, u, su, d) => z.BillNo.Contains(request.BillNo)) // 根据订单号查询
             .WhereIF(!string.IsNullOrEmpty(request.ItemNo), (z, a, b, s, u, su, d) => s.ItemNo.Contains(request.ItemNo))
@@ -51,6 +51,31 @@ public partial class SalesPalletManager: Repository<SalesPallet>
         // Total is filled by reference with the full count before paging.
         var items = result.ToPageList(request.PageIndex, request.Limit, ref total);
         return (items, total);
+    }
+
+    /// <summary>
+    /// 查询销售托盘明细
+    /// </summary>
+    /// <param name="request">Mid 为销售托盘ID</param>
+    /// <returns>托盘明细</returns>
+    public List<SalesPalletDetailQueryDto> GetSalesPalletDetail(SalesPalletDetailQueryDto request)
+    {
+        // The item join only adds item number, name and model; a line with no item keeps them null.
+        return Db.Queryable<SalesPalletDetail>()
+            .LeftJoin<MesItems>((z, s) => s.Id == z.ItemId)
+            .Where((z, s) => z.Mid == request.Mid)
+            .Select((z, s) => new SalesPalletDetailQueryDto
+            {
+                Id = z.Id,
+                Mid = z.Mid,
+                BillNo = z.BillNo,
+                Stackcode = z.Stackcode,
+                Qty = z.Qty,
+                ItemNo = s.ItemNo,
+                ItemName = s.ItemName,
+                ItemModel = s.ItemModel
+            })
+            .ToList();
     }
 
   public int CreateSalesOrderShipping(CreateSalesOrderShippingRequestDto request)
