@@ -122,6 +122,12 @@ namespace MES.Service.Modes
         public decimal? LineK3id { get; set; }
 
         /// <summary>
+        /// The item's id in MES_ITEMS; the transfer-order line query sums stock by it.
+        /// </summary>
+        [SugarColumn(ColumnName = "ITEM_ID")]
+        public decimal? ItemId { get; set; }
+
+        /// <summary>
         /// The pallet (stack) code the barcode is loaded on.
         /// </summary>
         [SugarColumn(ColumnName = "STACKCODE")]

@@ -1,6 +1,9 @@
 using MES.Service.Dto.webApi;
+using MES.Service.Modes;
+using MES.Service.service;
 using MES.Service.service.BasicData;
 using Xunit;
+using WorkOrderManager = MES.Service.service.BasicData.ProductionOrderManager;
 
 namespace MES.Service.Tests;
 
@@ -34,5 +37,133 @@ public class ErpDocumentSyncTests
         Assert.True(orders.Save(SalesOrder("3", id, "140001", "XS-J14", "", (replaced[0].Id.ToString(), id, "M4"))));
         Assert.Null(orders.GetSingle(o => o.BillNo == "XS-J14"));
         Assert.Empty(lines.GetList(l => l.ErpId == stored.Id));
+    }
+
+    [Fact]
+    public void J15_MesSalesOrderIsReplacedAndDeleted()
+    {
+        var manager = new MesSalesOrderManager();
+        var lines = new MesSalesOrderDetailManager();
+        ErpSales Order(string type, string note, params string[] materials) => new()
+        {
+            ErpOrder = new ErpORDER { Type = type, FBillNo = "XS-J15", FBillTypeID = "XSDD01", FDate = "2026-12-01 08:30:00", FOrderDate = "20261201", FNote = note, FOver = 0 },
+            ErpDetails = materials.Select((m, i) => new ErpDETAIL { F_GALDETEC_Text_xsddh = "XS-J15", FOrderType = "XSDD01", FOrderNumber = (i + 1).ToString(), FMaterialId = m, FQty = 5, FMinPlanDeliveryDate = "2026-12-20" }).ToList()
+        };
+
+        Assert.True(manager.Save(Order("2", "first", "M1", "M2")));
+        Assert.True(manager.Save(Order("4", "second", "M3")));
+        var header = Assert.Single(manager.GetList(o => o.OrderId == "XS-J15"));
+        Assert.Equal("second", header.Remarks);
+        Assert.Equal(new DateTime(2026, 12, 1), header.OrderDate);
+        var line = Assert.Single(lines.GetList(l => l.OrderId == "XS-J15"));
+        Assert.Equal(("M3", 5m, new DateTime(2026, 12, 20)), (line.ProductCode, line.OrderQuantity.Value, line.ScheduledDeliveryDate.Value));
+
+        Assert.True(manager.Delete(new YFDelete { FBillNo = "XS-J15", FBillTypeID = "XSDD01" }));
+        Assert.Empty(manager.GetList(o => o.OrderId == "XS-J15"));
+        Assert.Empty(lines.GetList(l => l.OrderId == "XS-J15"));
+    }
+
+    [Fact]
+    public void J16_DeliveryNoticeReplacesItsOwnLines()
+    {
+        var notices = new SalesDeliveryNoticeManager();
+        var lines = new SalesDeliveryNoticeDetailManager();
+        SaleDeliveryNotice Notice(string type, string id, params (string Id, string Material)[] items) => new()
+        {
+            ErpSalesDeliveryNotice = new ErpSalesDeliveryNotice { Id = id, type = type, erpID = "160001", fBillNo = "FH-J16", fDate = "2026-12-02 09:00:00" },
+            ErpSalesDeliveryNoticeDetails = items.Select(l => new ErpSalesDeliveryNoticeDetail { Id = l.Id, erpID = "16" + l.Material, ehid = "160001", fMaterialId = l.Material, fQty = "4" }).ToList()
+        };
+
+        Assert.True(notices.Save(Notice("2", "0", ("0", "M1"), ("0", "M2"))));
+        var id = notices.GetSingle(n => n.BillNo == "FH-J16").Id.ToString();
+        Assert.True(notices.Save(Notice("4", id, ("0", "M3"))));
+        var line = Assert.Single(lines.GetList(l => l.ErpHeadId == "160001"));
+        Assert.Equal("M3", line.MaterialId);
+
+        Assert.True(notices.Save(Notice("3", id, (line.Id.ToString(), "M3"))));
+        Assert.Null(notices.GetSingle(n => n.BillNo == "FH-J16"));
+        Assert.Empty(lines.GetList(l => l.ErpHeadId == "160001"));
+    }
+
+    [Fact]
+    public void J17_ReturnNoticeReplacesItsOwnLines()
+    {
+        var notices = new SalesReturnNoticeManager();
+        var lines = new SalesReturnNoticeDetailManager();
+        SaleReturnNotice Notice(string type, string id, params (string Id, string Material)[] items) => new()
+        {
+            erpSalesReturnNotice = new ErpSalesReturnNotice { Id = id, type = type, erpID = "170001", fBillNo = "TH-J17" },
+            erpSalesReturnNoticeDetail = items.Select(l => new ErpSalesReturnNoticeDetail { Id = l.Id, erpID = "17" + l.Material, ehid = "170001", fMaterialId = l.Material, fQty = "2" }).ToList()
+        };
+
+        Assert.True(notices.Save(Notice("2", "0", ("0", "M1"), ("0", "M2"))));
+        var id = notices.GetSingle(n => n.BillNo == "TH-J17").Id.ToString();
+        Assert.True(notices.Save(Notice("6", id, ("0", "M3"))));
+        var line = Assert.Single(lines.GetList(l => l.ErpHeadId == "170001"));
+        Assert.Equal(("M3", 2m), (line.MaterialId, line.SalesQuantity.Value));
+
+        Assert.True(notices.Save(Notice("3", id, (line.Id.ToString(), "M3"))));
+        Assert.Null(notices.GetSingle(n => n.BillNo == "TH-J17"));
+        Assert.Empty(lines.GetList(l => l.ErpHeadId == "170001"));
+    }
+
+    [Fact]
+    public void J18_ShipmentNoticeIsStoredWithItsLines()
+    {
+        var shipment = new ErpShipment
+        {
+            ShipmentNotice = new ErpShipmentNotice { ERPId = "180001", FBillNo = "FY-J18", FCreateDate = "2026-12-03 10:00:00", Type = "2" },
+            ShipmentDetails = new List<ErpShipmentDetail>
+            {
+                new() { ErpId = "180011", ErpHeadId = "180001", FMaterialID = "M18", FQty = "6", FPrice = "1.5", FAmount = "9", F_UNW_Text_xsddh = "XS-J18" }
+            }
+        };
+
+        Assert.True(new ShipmentNoticeManager().Save(shipment));
+        var notice = new ShipmentNoticeManager().GetSingle(n => n.DocId == "FY-J18");
+        Assert.Equal(("180001", new DateTime(2026, 12, 3, 10, 0, 0)), (notice.ErpId, notice.CreateDate.Value));
+        var line = Assert.Single(new ShipmentDetailManager().GetList(d => d.ErpHeadId == "180001"));
+        Assert.Equal(("XS-J18", 6d), (line.OrderNo, line.Quantity.Value));
+    }
+
+    [Fact]
+    public void J19_OutwareIsReplacedAndDeleted()
+    {
+        var manager = new MesOutwareManager();
+        var lines = new MesOutwareDetailsManager();
+        ErpOut Outware(string type, string remarks, params string[] items) => new()
+        {
+            ErpOutWares = new ErpOutWare { Type = type, OutType = "CH01", OutNo = "CH-J19", CustNo = "C19", Remarks = remarks },
+            ErpOutWareDetailss = items.Select((m, i) => new ErpOutWareDetails { OutType = "CH01", OutNo = "CH-J19", OutOrder = (i + 1).ToString(), ItemNo = m, Quantity = 3, FLot = "L" + m }).ToList()
+        };
+
+        Assert.True(manager.Save(Outware("2", "first", "M1", "M2")));
+        Assert.True(manager.SaveList(new List<ErpOut> { Outware("4", "second", "M3") }));
+        Assert.Equal("second", Assert.Single(manager.GetList(o => o.OutwareNo == "CH-J19")).Remarks);
+        var line = Assert.Single(lines.GetList(l => l.OutwareNo == "CH-J19"));
+        Assert.Equal(("M3", "LM3"), (line.ItemNo, line.BatchNo));
+
+        Assert.True(manager.Delete(new YFDelete { FBillNo = "CH-J19", FBillTypeID = "CH01" }));
+        Assert.Empty(manager.GetList(o => o.OutwareNo == "CH-J19"));
+        Assert.Empty(lines.GetList(l => l.OutwareNo == "CH-J19"));
+    }
+
+    [Fact]
+    public void J23_WorkOrderIsStoredWithTheCustomFieldsItCarries()
+    {
+        var order = new ErpWYOrder
+        {
+            OrderDto = new ErpProductionOrderDto { Type = "2", FPPOMID = "230001", FBillNo = "MO-J23", FQty = "100", FPurOrderEntrySeq = "1", F_UNW_Text_tpgy = "SMT", F_UNW_XSDDH = "XS-J23", FDate = "2026-12-04 07:00:00" },
+            Items = new List<ErpProductionOrderSubDto>
+            {
+                new() { FPPOMID = "230001", FPPOMENTRYID = "230011", FSEQ = "1", FMaterialID2 = "M23", FMustQty = "2", F_UNW_Text_tpgy_Z = "DIP", F_UNW_Text_xsddh = "XS-J23" }
+            }
+        };
+
+        Assert.True(new WorkOrderManager().Save(order));
+        var stored = new WorkOrderManager().GetSingle(o => o.ErpId == "230001");
+        Assert.Equal(("SMT", "XS-J23", new DateTime(2026, 12, 4, 7, 0, 0)), (stored.SmtProcessAttr, stored.SalesOrderNo, stored.OrderDate.Value));
+        var line = Assert.Single(new ProductionOrderSubManager().GetList(l => l.ErpHeaderId == "230001"));
+        Assert.Equal(("DIP", "XS-J23"), (line.Process, line.SalesOrderNo));
     }
 }
