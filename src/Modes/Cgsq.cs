@@ -13,7 +13,7 @@ namespace MES.Service.Modes
         /// <summary>
         /// ERP主键
         /// </summary>
-        [SugarColumn(ColumnName = "ERPID")]
+        [SugarColumn(ColumnName = "ERPID", IsPrimaryKey = true)]
         public decimal? ERPID { get; set; }
         /// <summary>
         /// 单据类型

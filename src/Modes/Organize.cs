@@ -9,11 +9,7 @@ namespace MES.Service.Modes
     [SugarTable("ORGANIZE")]
     public class Organize
     {
-        /// <summary>
-        /// Not marked IsPrimaryKey, so SqlSugar has no key for entity-based updates or deletes on
-        /// this table. Operations need an explicit Where condition.
-        /// </summary>
-        [SugarColumn(ColumnName = "ID")]
+        [SugarColumn(ColumnName = "ID", IsPrimaryKey = true)]
         public decimal Id { get; set; }
 
         /// <summary>

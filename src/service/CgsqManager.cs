@@ -92,9 +92,9 @@ namespace MES.Service.service
             var listIds = mesCgsqDatas.Select(s => s.ERPID).ToArray();
             // DeleteById runs through the repository rather than through the db handed in.
             var deleteCgsq = DeleteById(mesCgsq.ERPID);
-            // An empty line list gives an empty In list, so nothing is deleted and the check below
+            // An empty line list matches no line, so nothing is deleted and the check below
             // fails.
-            var deleteCgsqDetail = db.Deleteable<CgsqDetail>().In(listIds).ExecuteCommand() > 0;
+            var deleteCgsqDetail = db.Deleteable<CgsqDetail>().Where(s => listIds.Contains(s.ERPID)).ExecuteCommand() > 0;
             // Both deletes must remove rows. If the header or its lines are missing locally, type
             // "3" throws instead of returning false.
             if (deleteCgsq && deleteCgsqDetail) //更新成功操作

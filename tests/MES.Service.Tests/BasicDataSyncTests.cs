@@ -1,6 +1,9 @@
+using MES.Service.Dto.service;
 using MES.Service.Dto.webApi;
 using MES.Service.Modes;
 using MES.Service.service.BasicData;
+using CgsqManager = MES.Service.service.CgsqManager;
+using CgsqDetailManager = MES.Service.service.CgsqDetailManager;
 using Xunit;
 
 namespace MES.Service.Tests;
@@ -49,5 +52,244 @@ public class BasicDataSyncTests
         Assert.True(manager.SaveList(new List<ErpDepartment> { Department("101004", "2"), Department("101006", "4") }));
         Assert.NotNull(manager.GetById(101004m));
         Assert.NotNull(manager.GetById(101006m));
+    }
+
+    private static ErpOrganize Organize(string id, string type, string name = "Plant", string created = "2026-03-01 08:00:00") => new()
+    {
+        Id = id, Type = type, FNumber = "O" + id, FName = name, FForbidStatus = "A", FParentID = "102000", fCreateDate = created
+    };
+
+    [Fact]
+    public void J02_OrganisationIsUpsertedDisabledAndDeleted()
+    {
+        var manager = new OrganizeManager();
+        Assert.True(manager.Save(Organize("102001", "2")));
+        Assert.Equal(new DateTime(2026, 3, 1, 8, 0, 0), manager.GetById(102001m).Fcreatedate);
+
+        Assert.True(manager.Save(Organize("102001", "2", "Second plant")));
+        Assert.Equal("Second plant", manager.GetById(102001m).Fname);
+
+        Assert.True(manager.Save(Organize("102001", "1")));
+        Assert.Equal("B", manager.GetById(102001m).Fforbidstatus);
+
+        Assert.True(manager.Save(Organize("102001", "3")));
+        Assert.Null(manager.GetById(102001m));
+    }
+
+    [Fact]
+    public void J02_BadDateRejectsTheWholeListBeforeAnythingIsWritten()
+    {
+        var manager = new OrganizeManager();
+        Assert.Throws<FormatException>(() => manager.SaveList(new List<ErpOrganize> { Organize("102002", "4"), Organize("102003", "4", created: "01/03/2026") }));
+        Assert.Null(manager.GetById(102002m));
+    }
+
+    [Fact]
+    public void J02_ServiceCopyOnlyInsertsOnTypeTwoAndStampsItsOwnDate()
+    {
+        var manager = new MES.Service.service.OrganizeManager();
+        Assert.True(manager.Save(Organize("102004", "2", created: "not a date")));
+        var stored = manager.GetById(102004m);
+        Assert.Equal("102000", stored.Fparentid);
+        Assert.True(stored.Fcreatedate > DateTime.Now.AddMinutes(-5));
+
+        Assert.ThrowsAny<Exception>(() => manager.Save(Organize("102004", "2", "Renamed")));
+        Assert.Equal("Plant", manager.GetById(102004m).Fname);
+    }
+
+    private static ErpDepots Depot(string id, string type, string name = "Raw store") => new()
+    {
+        Id = id, Type = type, FNumber = "W" + id, FName = name, FForbidStatus = "A", FCreateOrgId = "1", FUseOrgId = "1"
+    };
+
+    [Fact]
+    public void J03_WarehouseIsInsertedDisabledUpsertedAndDeleted()
+    {
+        var manager = new MesDepotsManager();
+        Assert.True(manager.Save(Depot("103001", "2")));
+        Assert.Equal("W103001", manager.GetById(103001m).DepotCode);
+
+        Assert.True(manager.Save(Depot("103001", "1")));
+        Assert.Equal("B", manager.GetById(103001m).IsNg);
+
+        Assert.True(manager.Save(Depot("103001", "4", "Finished goods")));
+        Assert.Equal("Finished goods", manager.GetById(103001m).DepotName);
+
+        Assert.True(manager.Save(Depot("103001", "3")));
+        Assert.Null(manager.GetById(103001m));
+    }
+
+    [Fact]
+    public void J03_BatchStatusChangeNeedsOnlyOneKnownWarehouse()
+    {
+        var manager = new MesDepotsManager();
+        Assert.True(manager.SaveList(new List<ErpDepots> { Depot("103002", "2") }));
+        Assert.True(manager.SaveList(new List<ErpDepots> { Depot("103002", "1"), Depot("103003", "1") }));
+        Assert.Equal("B", manager.GetById(103002m).IsNg);
+        Assert.Null(manager.GetById(103003m));
+    }
+
+    private static ErpItemType ItemType(string id, string type) => new() { Id = id, Type = type, FNumber = "T" + id, FName = "Resistors", FParentId = "0" };
+
+    [Fact]
+    public void J04_MaterialCategoryIsInsertedAndDeleted()
+    {
+        var manager = new MesItemTypeManager();
+        Assert.True(manager.Save(ItemType("104001", "0")));
+        Assert.Equal("Resistors", manager.GetById(104001m).Tname);
+
+        Assert.True(manager.Save(ItemType("104001", "1")));
+        Assert.Null(manager.GetById(104001m));
+    }
+
+    [Fact]
+    public void J04_ListRunsWithoutTransactionAndFailuresComeWrapped()
+    {
+        var manager = new MesItemTypeManager();
+        var failed = Assert.Throws<ApplicationException>(() => manager.SaveList(new List<ErpItemType> { ItemType("104002", "0"), ItemType("104003", "1") }));
+        Assert.IsType<NotImplementedException>(failed.InnerException);
+        Assert.NotNull(manager.GetById(104002m));
+
+        Assert.IsType<ArgumentNullException>(Assert.Throws<ApplicationException>(() => manager.Save(ItemType("104004", "2"))).InnerException);
+    }
+
+    private static ErpUnitMatrixing Unit(string itemNo, string type, decimal molecules) => new()
+    {
+        FNumber = itemNo, Type = type, FConvertMolecules = molecules, FConvertDenominator = 1, FCurrentUnitId = "PCS", FForbidStatus = "Y"
+    };
+
+    [Fact]
+    public void J05_UnitConversionIsKeyedByItemNumber()
+    {
+        var manager = new MesUnitMatrixingManager();
+        Assert.True(manager.Save(Unit("U105-1", "2", 3)));
+        Assert.Equal(3m, manager.GetById("U105-1").Convmol);
+
+        Assert.True(manager.Save(Unit("U105-1", "1", 3)));
+        Assert.Equal("N", manager.GetById("U105-1").Valstates);
+
+        Assert.True(manager.Save(Unit("U105-1", "4", 12)));
+        Assert.Equal(12m, manager.GetById("U105-1").Convmol);
+
+        Assert.True(manager.Save(Unit("U105-1", "3", 12)));
+        Assert.Null(manager.GetById("U105-1"));
+    }
+
+    private static ErpSb Line(string id, string type, string number, string name = "SMT line") => new()
+    {
+        Id = id, Type = type, FNUMBER = number, FNAME = name, FFORBIDSTATUS = "A", FCREATEORGID = "1", FUSEORGID = "1", F_WWC_BASE = "D107"
+    };
+
+    [Fact]
+    public void J07_LineIsReplacedUnderTheIdOfItsNumberAndDeleted()
+    {
+        var manager = new MesLineManager();
+        Assert.True(manager.Save(Line("107001", "2", "L107-1")));
+        var first = manager.GetSingle(l => l.FNUMBER == "L107-1");
+        Assert.Equal("SMT line", first.LineName);
+
+        Assert.True(manager.Save(Line("107001", "1", "L107-1", "DIP line")));
+        var replaced = manager.GetSingle(l => l.FNUMBER == "L107-1");
+        Assert.Equal(first.Id, replaced.Id);
+        Assert.Equal("DIP line", replaced.LineName);
+
+        Assert.True(manager.Save(Line("107001", "3", "L107-1")));
+        Assert.Null(manager.GetSingle(l => l.FNUMBER == "L107-1"));
+    }
+
+    [Fact]
+    public void J07_ListSavesEachLineInItsOwnTransaction()
+    {
+        var manager = new MesLineManager();
+        Assert.Throws<NotImplementedException>(() => manager.SaveList(new List<ErpSb> { Line("107002", "2", "L107-2"), Line("107003", "3", "L107-3") }));
+        Assert.NotNull(manager.GetSingle(l => l.FNUMBER == "L107-2"));
+    }
+
+    private static ErpEmployeeInfo Employee(string id, string type, params string[] operatorTypes) => new()
+    {
+        Id = id, Type = type, fNumber = "E" + id, fName = "Operator", fPostDeptid = "D108", FForbidStatus = "A", FUseOrgId = "1",
+        OperatorTypes = operatorTypes.Select(t => new ErpEmployeeInfoDto { OperatorType = t }).ToList()
+    };
+
+    private static List<EmployeeItem> EmployeeItems(decimal id) => TestDatabase.Db.Queryable<EmployeeItem>().Where(i => i.Eid == id).ToList();
+
+    [Fact]
+    public void J08_EmployeeAndOperatorTypesAreReplacedAndDeleted()
+    {
+        var manager = new EmployeeInfoManager();
+        Assert.True(manager.Save(Employee("108001", "2", "WHY", "XSY")));
+        Assert.Equal("E108001", manager.GetById(108001m).EmployeeNo);
+        Assert.Equal(2, EmployeeItems(108001).Count);
+
+        Assert.True(manager.Save(Employee("108001", "4", "CGY")));
+        Assert.Equal("CGY", Assert.Single(EmployeeItems(108001)).EType);
+
+        Assert.True(manager.Save(Employee("108001", "3")));
+        Assert.Null(manager.GetById(108001m));
+        Assert.Empty(EmployeeItems(108001));
+    }
+
+    [Fact]
+    public void J08_EmployeeWithoutOperatorTypesIsRefusedAndKeepsItsRows()
+    {
+        var manager = new EmployeeInfoManager();
+        Assert.True(manager.Save(Employee("108002", "2", "WHY")));
+        Assert.Throws<NotImplementedException>(() => manager.Save(Employee("108002", "4")));
+        Assert.NotNull(manager.GetById(108002m));
+        Assert.Single(EmployeeItems(108002));
+    }
+
+    private static ErpProductionNotice Notice(string id, string type, string model) => new()
+    {
+        Id = id, Type = type, FNumber = "P" + id, FName = "Controller", F_XH = model, F_SL = "5", F_KH = "C110"
+    };
+
+    [Fact]
+    public void J10_ProductionNoticeIsReplacedAndDeleted()
+    {
+        var manager = new MESProductionNoticeManager();
+        Assert.True(manager.Save(Notice("110001", "2", "X1")));
+        Assert.Equal(5m, manager.GetById(110001m).FSl);
+
+        Assert.True(manager.Save(Notice("110001", "4", "X2")));
+        Assert.Equal("X2", manager.GetById(110001m).FXh);
+
+        Assert.True(manager.Save(Notice("110001", "3", "X2")));
+        Assert.Null(manager.GetById(110001m));
+    }
+
+    private static CgsqDto Requisition(string type, decimal erpId, string billNo, params decimal[] lineIds) => new()
+    {
+        Type = type,
+        CgsqMain = new Cgsq { ERPID = erpId, Fbillno = billNo, Fapplicationdate = new DateTime(2026, 4, 1) },
+        CgsqDT = lineIds.Select((l, i) => new CgsqDetail { ERPID = l, ERPHID = erpId, LineNumber = i + 1, Fmaterialid = "M" + l, Freqqty = 2 }).ToList()
+    };
+
+    [Fact]
+    public void J13_RequisitionIsReplacedAndDeleted()
+    {
+        var manager = new CgsqManager();
+        var lines = new CgsqDetailManager();
+        Assert.True(manager.Save(Requisition("2", 113001, "CGSQ-J13", 113011, 113012)));
+        Assert.Equal(new DateTime(2026, 4, 1), manager.GetSingle(c => c.ERPID == 113001).Fapplicationdate);
+        Assert.Equal(2, lines.GetList(l => l.ERPHID == 113001).Count);
+
+        Assert.True(manager.Save(Requisition("4", 113001, "CGSQ-J13-B", 113013)));
+        Assert.Equal("CGSQ-J13-B", manager.GetSingle(c => c.ERPID == 113001).Fbillno);
+        Assert.Equal(113013, Assert.Single(lines.GetList(l => l.ERPHID == 113001)).ERPID);
+
+        Assert.True(manager.Save(Requisition("3", 113001, "CGSQ-J13-B", 113013)));
+        Assert.Null(manager.GetSingle(c => c.ERPID == 113001));
+        Assert.Empty(lines.GetList(l => l.ERPHID == 113001));
+    }
+
+    [Fact]
+    public void J13_RequisitionResentWithoutLinesKeepsItsLines()
+    {
+        var manager = new CgsqManager();
+        Assert.True(manager.Save(Requisition("2", 113002, "CGSQ-J13-2", 113021)));
+        Assert.True(manager.Save(Requisition("4", 113002, "CGSQ-J13-2B")));
+        Assert.Equal("CGSQ-J13-2B", manager.GetSingle(c => c.ERPID == 113002).Fbillno);
+        Assert.Single(new CgsqDetailManager().GetList(l => l.ERPHID == 113002));
     }
 }
