@@ -107,7 +107,8 @@ namespace SqlSugar
         }
     }
 
-    /// <summary>Equality of two rows by value: whole value for simple types, else member by member.</summary>
+    /// <summary>Equality of two rows by value: whole value for simple types and boxed keys (anonymous
+    /// types compare by value themselves), else member by member.</summary>
     internal sealed class ValueComparer<T> : IEqualityComparer<T>
     {
         private static readonly PropertyInfo[] Properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
@@ -115,14 +116,14 @@ namespace SqlSugar
 
         public bool Equals(T x, T y)
         {
-            if (Values.IsSimple(typeof(T)) || x == null || y == null) return EqualityComparer<T>.Default.Equals(x, y);
+            if (Values.IsSimple(typeof(T)) || typeof(T) == typeof(object) || x == null || y == null) return EqualityComparer<T>.Default.Equals(x, y);
             return Properties.All(p => Equals(p.GetValue(x), p.GetValue(y)));
         }
 
         public int GetHashCode(T obj)
         {
             if (obj == null) return 0;
-            if (Values.IsSimple(typeof(T))) return obj.GetHashCode();
+            if (Values.IsSimple(typeof(T)) || typeof(T) == typeof(object)) return obj.GetHashCode();
             var h = new HashCode();
             foreach (var p in Properties) h.Add(p.GetValue(obj));
             return h.ToHashCode();

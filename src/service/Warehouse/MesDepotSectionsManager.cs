@@ -31,7 +31,7 @@ namespace MES.Service.service.Warehouse
         {
             if (string.IsNullOrEmpty(entity.sectionCode)) throw new Exception("请扫库位条码!");
             //根据库位条码查询库位仓库
-            Modes.MesDepotSections mesDepotSections = Db.Queryable<Modes.MesDepotSections, Modes.MesDepots>((a, b) => a.Zuid.ToString() == b.Zuid).Where((a, b) => a.DepotSectionCode == entity.sectionCode).First();
+            Modes.MesDepotSections mesDepotSections = Db.Queryable<Modes.MesDepotSections, Modes.MesDepots>((a, b) => a.Zuid.ToString() == b.Zuid).Where((a, b) => a.DepotSectionCode == entity.sectionCode).Select((a, b) => new Modes.MesDepotSections { DepotCode = b.DepotCode }).First();
             if (mesDepotSections == null) throw new Exception($"库位编码{entity.sectionCode} 不存在，请确认！");
             //根据条码查询条码目前所在仓库
             var locatMesInvItemStocks = MesDepotSectionsManager.Db.Queryable<Modes.MesInvItemStocks>().Where(s => s.ItemBarcode == entity.barcode).First();

@@ -1,0 +1,223 @@
+using MES.Service.Dto.service;
+using MES.Service.Dto.webApi.ZuHeRequestOrder;
+using MES.Service.Modes;
+using MES.Service.Modes.ZuHeRequestOrder;
+using MES.Service.service.QC;
+using MES.Service.service.ZuHeRequestOrder;
+using Xunit;
+
+namespace MES.Service.Tests;
+
+/// <summary>Areas I-J: incoming and shop-floor quality control, SPI/AOI and PCB test data (J55-J79).</summary>
+public class QualityTests
+{
+    private static ZuHeRequestsOrder Combo(params string[] releaseNos) =>
+        new() { ComboSingle = releaseNos.Select(r => new ComboSingleItem { RELEASE_NO = r }).ToList() };
+
+    private static string Marker(string releaseNo) =>
+        TestDatabase.Db.Queryable<ZuHeRequestOrders>().First(r => r.ReleaseNo == releaseNo).ZH_BS;
+
+    [Fact]
+    public void J61_LotsAreCombinedUnderTheFirstReleaseNoAndSplitAgain()
+    {
+        TestDatabase.Seed(new ZuHeRequestOrders { Id = 610001, ReleaseNo = "IQC61-1" }, new ZuHeRequestOrders { Id = 610002, ReleaseNo = "IQC61-2" },
+            new ZuHeRequestOrders { Id = 610003, ReleaseNo = "IQC61-3" });
+        var manager = new ZuHeRequestOrderManager();
+
+        Assert.Equal(true, manager.SaveZHBS(Combo("IQC61-2", "IQC61-1")));
+        Assert.Equal(("IQC61-2", "IQC61-2"), (Marker("IQC61-1"), Marker("IQC61-2")));
+        Assert.Null(Marker("IQC61-3"));
+
+        Assert.Equal(true, manager.deleateZHBS(Combo("IQC61-2", "IQC61-1")));
+        Assert.Equal(((string)null, (string)null), (Marker("IQC61-1"), Marker("IQC61-2")));
+    }
+
+    [Fact]
+    public void J61_UnknownReleaseNoRollsBackTheWholeCombination()
+    {
+        TestDatabase.Seed(new ZuHeRequestOrders { Id = 610011, ReleaseNo = "IQC61-4" });
+        var manager = new ZuHeRequestOrderManager();
+        Assert.Equal("未找到检验单号，ReleaseNo: IQC61-NONE", Assert.Throws<Exception>(() => manager.SaveZHBS(Combo("IQC61-4", "IQC61-NONE"))).Message);
+        Assert.Null(Marker("IQC61-4"));
+    }
+
+    [Fact]
+    public void J71_PhotosAreStoredReadAsBase64AndRemoved()
+    {
+        var service = new BaseService();
+        var photo = Convert.ToBase64String(new byte[] { 1, 2, 3, 71 });
+        Assert.Equal(1, service.saveImage(new List<MesQsImage>
+        {
+            new() { Fid = 710001, QsType = "1", Picturename = "crack.png", base64Date = photo },
+            new() { Id = 710099, Fid = 710001, QsType = "1", Picturename = "already stored" }
+        }));
+
+        var stored = Assert.Single(service.getByFid(710001, "1"));
+        Assert.Equal(("crack.png", photo), (stored.Picturename, stored.base64Date));
+        Assert.Empty(service.getByFid(710001, "2"));
+
+        Assert.Equal(1, service.removeImage(stored.Id));
+        Assert.Empty(service.getByFid(710001, "1"));
+    }
+
+    [Fact]
+    public void J72_InspectorLinesAreListed()
+    {
+        TestDatabase.Seed(new MesLineUser { Id = 720001, LineNo = "L72-1", Fcode = "U72" }, new MesLineUser { Id = 720002, LineNo = "L72-2", Fcode = "U72" },
+            new MesLineUser { Id = 720003, LineNo = "L72-3", Fcode = "U72-OTHER" });
+        var service = new BaseService();
+        Assert.Equal(new[] { "L72-1", "L72-2" }, service.getUserLineNo("U72"));
+        Assert.Empty(service.getUserLineNo("U72-NONE"));
+    }
+
+    private static void SeedRunningLine(decimal id, string status, bool patrolled)
+    {
+        TestDatabase.Seed(new MesLine { Id = id, LineNo = "L" + id, LineName = "Line " + id, Departmentcode = "D73" });
+        TestDatabase.Seed(new Womdaa { Id = id, Daa001 = "WO" + id, Daa002 = id.ToString(), Daa018 = status });
+        if (patrolled) TestDatabase.Seed(new QsQaItemXj { Id = id, BillNo = "WO" + id });
+    }
+
+    [Fact]
+    public void J73_LineIsSuspendedAndReopened()
+    {
+        TestDatabase.Seed(new SysDepartment { Id = 730001, Departmentcode = "D73", Departmentname = "SMT 73" });
+        SeedRunningLine(730001, "开工", true);
+        SeedRunningLine(730002, "待开工", true);
+        SeedRunningLine(730003, "完工", true);
+        SeedRunningLine(730004, "开工", false);
+        var service = new SuspendService();
+        Assert.Contains(service.getDept(), d => d.Departmentcode == "D73" && d.Departmentname == "SMT 73");
+        Assert.Equal(new[] { "L730001", "L730002" }, service.GetLines("D73").Select(l => l.LineNo));
+
+        Assert.Equal(1, service.save(new MesQsSuspend { DeptNo = "D73", DeptName = "SMT 73", LineNo = "L730001", LineName = "Line 730001", IsSuspend = 0 }));
+        Assert.Equal(new[] { "L730002" }, service.GetLines("D73").Select(l => l.LineNo));
+        var suspended = Assert.Single(service.getAllByDeptNo("D73"));
+        Assert.Equal("L730001", Assert.Single(service.getOpenLine("D73")).LineNo);
+
+        Assert.Equal(1, service.UpdateById(new MesQsSuspend { Id = suspended.Id, IsSuspend = 1, TimeDifference = 2 }));
+        Assert.Equal(new[] { "L730001", "L730002" }, service.GetLines("D73").Select(l => l.LineNo));
+        Assert.Empty(service.getAllByDeptNo("D73"));
+        Assert.Empty(service.getOpenLine("D73"));
+        Assert.Contains(service.getOpenDept(), d => d.DeptNo == "D73");
+        Assert.Equal(0, service.UpdateById(new MesQsSuspend { Id = 739999, IsSuspend = 1 }));
+    }
+
+    private static ComponentDataDto Component(string designator, string result) =>
+        new() { CompDesignator = designator, CompPart = "R-10K", CompType = "R", CompRobotResult = result, CompUserResult = result };
+
+    private static WholeboardGenerateDto Panel(string pcbSn, string testTime) => new()
+    {
+        DeviceName = "AOI-7", PcbSn = pcbSn, PcbTestTime = testTime, PcbCycleTime = 1.5f, PcbBoardNumber = 2, PcbCompNumber = 3, PcbFinalResult = "NG",
+        BoardData = new List<BoardDataDto>
+        {
+            new() { BoardSn = pcbSn + "-1", BoardNo = "1", CompData = new List<ComponentDataDto> { Component("R2", "OK"), Component("R1", "NG") } },
+            new() { BoardSn = pcbSn + "-2", BoardNo = "2", CompData = new List<ComponentDataDto> { Component("C1", "OK") } },
+            new() { BoardSn = pcbSn + "-3", BoardNo = "3" }
+        }
+    };
+
+    [Fact]
+    public void J74_WholePanelAndSingleBoardResultsAreStored()
+    {
+        var service = new PcbTestDataService();
+        Assert.True(service.SaveWholeboardData(Panel("PCB74", "2026-12-01 10:00:00")));
+        Assert.True(service.SaveSingleBoardData(new SingleBoardGenerateDto
+        {
+            DeviceName = "AOI-7", PcbSn = "PCB74", PcbTestTime = "2026-12-01 11:00:00", BoardSn = "PCB74-1", BoardNo = "1", BoardFinalResult = "OK",
+            BoardCompNumber = 1, CompData = new List<ComponentDataDto> { Component("U1", "OK") }
+        }));
+
+        var rows = service.GetPcbTestDataByPcbSn("PCB74");
+        Assert.Equal(new[] { "SINGLE", "WHOLE" }, rows.Select(r => r.DataType));
+        Assert.Equal(("PCB74-1", 1.5m), (rows[0].BoardSn, rows[1].PcbCycleTime.Value));
+        Assert.Null(rows[1].BoardSn);
+        Assert.Equal(new[] { "C1", "R1", "R2" }, service.GetComponentDataByTestDataId(rows[1].Id).Select(c => c.CompDesignator));
+        Assert.Equal("U1", Assert.Single(service.GetComponentDataByTestDataId(rows[0].Id)).CompDesignator);
+    }
+
+    [Fact]
+    public void J74_UnreadableTestTimeStoresNothing()
+    {
+        var service = new PcbTestDataService();
+        var e = Assert.Throws<Exception>(() => service.SaveWholeboardData(Panel("PCB74-BAD", "not a time")));
+        Assert.StartsWith("保存整板检测数据失败: ", e.Message);
+        Assert.Empty(service.GetPcbTestDataByPcbSn("PCB74-BAD"));
+    }
+
+    [Fact]
+    public void J75_ResultsArePagedAndDeletedWithTheirComponents()
+    {
+        var service = new PcbTestDataService();
+        service.SaveWholeboardData(Panel("PCB75", "2026-12-02 08:00:00"));
+        service.SaveWholeboardData(Panel("PCB75", "2026-12-02 09:00:00"));
+
+        var (page, total) = service.GetPcbTestDataPage("WHOLE", "AOI", "PCB75", new DateTime(2026, 12, 2), new DateTime(2026, 12, 2, 8, 30, 0), 1, 10);
+        var first = Assert.Single(page);
+        Assert.Equal(1, total);
+        Assert.Equal(new DateTime(2026, 12, 2, 8, 0, 0), service.GetPcbTestDataById(first.Id).PcbTestTime);
+
+        Assert.True(service.DeletePcbTestData(first.Id));
+        Assert.Null(service.GetPcbTestDataById(first.Id));
+        Assert.Empty(service.GetComponentDataByTestDataId(first.Id));
+        Assert.Single(service.GetPcbTestDataByPcbSn("PCB75"));
+        Assert.False(service.DeletePcbTestData(first.Id));
+    }
+
+    private static SpiAoiHeaderDto Header(string barcode, string surface = "T") => new()
+    {
+        TestDate = "2026-12-03", TestTime = "10:15:00", TestResult = "PASS", Surface = surface, BoardBarcode = barcode, WorkOrder = "WO76", LineName = "SMT-1", TotalPoints = 120
+    };
+
+    private static SpiAoiDetailDto Detail(decimal headerId, string machine) => new()
+    {
+        HeaderId = headerId, MachineName = machine, InputBoards = 100, PassBoards = 95, DefectBoards = 5, PassRate = 95m
+    };
+
+    [Fact]
+    public void J76_HeaderAndDetailsAreUploaded()
+    {
+        var service = new SpiAoiService();
+        var header = service.UploadAoiHeader(Header("BB76-1"));
+        Assert.True(header.HeaderId > 0);
+        Assert.Equal(1, service.UploadSpiDetails(Detail(header.HeaderId, "SPI-1")).DetailCount);
+
+        var batch = service.UploadAoiHeaderBatch(new List<SpiAoiHeaderDto> { Header("BB76-2"), Header("BB76-3", "B") });
+        Assert.Equal(2, batch.Count);
+        Assert.Equal(2, service.UploadSpiDetailsBatch(new List<SpiAoiDetailDto> { Detail(batch[1].HeaderId, "SPI-1"), Detail(batch[1].HeaderId, "SPI-2") }).DetailCount);
+        Assert.Equal("BB76-3", service.GetById(batch[1].HeaderId).header.BoardBarcode);
+    }
+
+    [Fact]
+    public void J76_DuplicateOrInvalidBoardIsRefusedAndTheBatchRolledBack()
+    {
+        var service = new SpiAoiService();
+        service.UploadAoiHeader(Header("BB76-4"));
+
+        Assert.Contains("Board barcodes BB76-4 already exist", Assert.Throws<Exception>(() => service.UploadAoiHeader(Header("BB76-4"))).Message);
+        Assert.Contains("Board barcodes BB76-4 already exist",
+            Assert.Throws<Exception>(() => service.UploadAoiHeaderBatch(new List<SpiAoiHeaderDto> { Header("BB76-5"), Header("BB76-4") })).Message);
+        Assert.Null(service.GetByBarcode("BB76-5").header);
+        Assert.Contains("Duplicate board barcodes in request: BB76-6",
+            Assert.Throws<Exception>(() => service.UploadAoiHeaderBatch(new List<SpiAoiHeaderDto> { Header("BB76-6"), Header("BB76-6") })).Message);
+        Assert.Contains("surface must be T or B", Assert.Throws<Exception>(() => service.UploadAoiHeader(Header("BB76-7", "t"))).Message);
+        Assert.Null(service.GetByBarcode("BB76-6").header);
+    }
+
+    [Fact]
+    public void J77_ResultsAreFoundByBarcodeIdAndPage()
+    {
+        var service = new SpiAoiService();
+        var id = service.UploadAoiHeader(Header("BB77-1")).HeaderId;
+        service.UploadSpiDetails(Detail(id, "SPI-77"));
+        service.UploadAoiHeader(new SpiAoiHeaderDto { TestDate = "2026-12-04", TestTime = "09:00", TestResult = "FAIL", Surface = "B", BoardBarcode = "BB77-2", WorkOrder = "WO77" });
+
+        var (header, details) = service.GetByBarcode("BB77-1");
+        Assert.Equal((id, "SPI-77"), (header.Id, Assert.Single(details).MachineName));
+        Assert.Equal("BB77-1", service.GetById(id).header.BoardBarcode);
+
+        var (data, total) = service.GetPage(workOrder: "WO77", surface: "B", startDate: new DateTime(2026, 12, 4));
+        Assert.Equal(1, total);
+        Assert.Equal("BB77-2", Assert.Single(data).BoardBarcode);
+        Assert.Equal(((MesSpiAoiHeader)null, (List<MesSpiAoiDetail>)null), service.GetByBarcode("BB77-NONE"));
+    }
+}

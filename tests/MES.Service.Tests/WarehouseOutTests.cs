@@ -1,0 +1,49 @@
+using MES.Service.Dto.service;
+using MES.Service.Modes;
+using MES.Service.service.Warehouse;
+using Xunit;
+
+namespace MES.Service.Tests;
+
+/// <summary>Area F: warehouse outbound (J38-J43).</summary>
+public class WarehouseOutTests
+{
+    private static void SeedIssue(decimal id, string slipNo, string barcode)
+    {
+        TestDatabase.Seed(new MesInvItemBarcodes { Id = id, ItemBarcode = barcode, ItemNo = "M" + slipNo });
+        TestDatabase.Seed(new MesInvItemOuts { Id = id, ItemOutNo = slipNo, BillTypeId = 200 });
+        TestDatabase.Seed(new MesItems { Id = id, ItemNo = "M" + slipNo, ItemName = "Part " + slipNo });
+        TestDatabase.Seed(new MesInvItemOutCDetails { Id = id, ItemOutId = id, PbillNo = slipNo, ItemBarcode = barcode, ItemNo = "M" + slipNo, WorkNo = "WO" + slipNo, Quantity = 8, Receive = 0 });
+    }
+
+    [Fact]
+    public void J43_IssuedBarcodeIsShownAndConfirmedReceived()
+    {
+        SeedIssue(430001, "SCLL-J43", "B43-1");
+        var manager = new MesInvItemOutCDetailsManager();
+
+        var line = manager.GetOutList(new WarehouseQuery { barcode = "B43-1" });
+        Assert.Equal(("SCLL-J43", "WOSCLL-J43", "Part SCLL-J43", 8m), (line.PbillNo, line.WorkNo, line.ItemName, line.Quantity.Value));
+        var form = manager.GetFormList(new WarehouseQuery { barcode = "B43-1" });
+        Assert.Equal(430001m, form.ItemOuts.Id);
+        Assert.Equal("B43-1", Assert.Single(form.InvItemoutCDetails).ItemBarcode);
+
+        var confirmed = manager.confirmReceipt(new WarehouseQuery { barcode = "B43-1", billNo = "SCLL-J43" });
+        Assert.Equal(0m, confirmed.Receive);
+        Assert.Equal(1m, manager.GetById(430001m).Receive);
+    }
+
+    [Fact]
+    public void J43_UnknownOrAlreadyReceivedBarcodeIsRefused()
+    {
+        SeedIssue(430011, "SCLL-J43-2", "B43-2");
+        var manager = new MesInvItemOutCDetailsManager();
+        Assert.Equal("条码不存在", Assert.Throws<Exception>(() => manager.GetOutList(new WarehouseQuery { barcode = "B43-NONE" })).Message);
+        Assert.Equal("条码不存在", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-NONE", billNo = "SCLL-J43-2" })).Message);
+        Assert.Equal("出库单据不能为空！", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2" })).Message);
+
+        manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2", billNo = "SCLL-J43-2" });
+        Assert.Equal("此条码已经接收,请检查！", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2", billNo = "SCLL-J43-2" })).Message);
+        Assert.Equal("条码不符合接收条件,请检查！", Assert.Throws<Exception>(() => manager.GetOutList(new WarehouseQuery { barcode = "B43-2" })).Message);
+    }
+}
