@@ -271,7 +271,9 @@ namespace SqlSugar
             var sql = $"SELECT rowid AS SUGAR_ROWID, * FROM \"{info.Table}\"";
             aop?.OnLogExecuting?.Invoke(sql, Array.Empty<SugarParameter>());
             var (names, rows) = Query(sql, null);
-            var columns = names.Select(info.Find).ToArray();
+            // By column name only: a column another class maps on the same table may carry one
+            // of this entity's property names (ERPID against ErpId on ERP_ID).
+            var columns = names.Select(n => info.Columns.FirstOrDefault(c => string.Equals(c.Name, n, StringComparison.OrdinalIgnoreCase))).ToArray();
             var list = new List<(long, object)>(rows.Count);
             foreach (var row in rows)
             {
