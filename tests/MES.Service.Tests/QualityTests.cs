@@ -7,6 +7,7 @@ using MES.Service.service.QC;
 using MES.Service.service.SpotCheck;
 using MES.Service.service.ZuHeRequestOrder;
 using Xunit;
+using LLJDto = MES.Service.Dto.service.LLJDto;
 
 namespace MES.Service.Tests;
 
@@ -294,5 +295,151 @@ public class QualityTests
 
         Assert.Empty(await service.UpdateDjDetail(new DJPageResultDto { releaseNo = "DJ79-NONE", userNo = "U79" }));
         Assert.Empty(await service.UpdateDjDetail(new DJPageResultDto { userNo = "U79" }));
+    }
+
+    private static object Member(object anonymous, string name) => anonymous.GetType().GetProperty(name).GetValue(anonymous);
+
+    [Fact]
+    public void J55_IqcOrdersAreListedForTheUsersDepotsAndSearched()
+    {
+        TestDatabase.Seed(new SysUser { Fid = "550001", Fcode = "U55", Fname = "Inspector 55" });
+        TestDatabase.Seed(new SysUserRole { Id = 550001, Userid = "550001", Roleid = 55, DepotId = 550001 });
+        TestDatabase.Seed(new MesDepots { DepotId = 550001, DepotCode = "W55", DepotName = "Raw 55" });
+        TestDatabase.Seed(new LtsLlj { Id = 550001, ReleaseNo = "IQC-J55-1", DepotCode = "W55", SuppName = "Acme Metals", ItemName = "Screw", STATUS = "未提交", CreateDate = "2026-12-05" },
+            new LtsLlj { Id = 550002, ReleaseNo = "IQC-J55-2", DepotCode = "W55", SuppName = "Best Plastics", ItemName = "Cover", STATUS = "未提交", CreateDate = "2026-12-06" },
+            new LtsLlj { Id = 550003, ReleaseNo = "IQC-J55-3", DepotCode = "W99", SuppName = "Acme Metals", ItemName = "Screw", STATUS = "未提交", CreateDate = "2026-12-07" });
+        var service = new LljService();
+
+        var (page, total) = service.GetPage(new XJPageResult { createUser = "U55", result = "未完成", PageIndex = 1, Limit = 10 });
+        Assert.Equal(new[] { "IQC-J55-2", "IQC-J55-1" }, page.Select(l => l.ReleaseNo));
+        Assert.Equal(2, total);
+        var (found, _) = service.GetSearchPage(new XJPageResult { createUser = "U55", SuppNameContains = "Acme", ItemName = "Scr", PageIndex = 1, Limit = 10 });
+        Assert.Equal("IQC-J55-1", Assert.Single(found).ReleaseNo);
+    }
+
+    [Fact]
+    public void J56_CheckItemsTakeTheirAqlSampleSizeAndAreSaved()
+    {
+        TestDatabase.Seed(new MesQaIqc { ItemId = "I-J56", EE = 1, ISENABLED = 1, FTYPE = "1", FcheckItem = "Appearance", FREQUENCY = "一般(II)", FacLevel = "AQL(AQL_0_065)", SampleSizeNo = "S56", FSTAND = "1.5" });
+        TestDatabase.Seed(new MesQmAql1 { Id = 560001, SampleSizeNo = "S56" });
+        TestDatabase.Seed(new MesQmAql2 { Id = 560001, Aql1Id = 560001, LotFrom = 1, LotTo = 100, FlevelIi = "E" });
+        TestDatabase.Seed(new MesQmAql3 { Id = 560001, Aql1Id = 560001, SampleSizeWord = "E", FsampleSizeWord = 13, Aql0065 = 1 });
+        var service = new LljService();
+
+        var item = Assert.Single(service.SetItems("I-J56", 50, "IQC-J56"));
+        Assert.Equal(("Appearance", 13m, 1m, 1.5m), (item.FcheckItem, item.CheckQyt.Value, item.FreQty.Value, item.Fstand.Value));
+
+        Assert.Equal(56, service.saveItem(new LLJDto { releaseNo = "IQC-J56", userNo = "U56", gid = 56, items = new List<MesQaItemsDetectDetail5> { item } }));
+        Assert.Equal(13m, Assert.Single(service.GetItems("IQC-J56", null)).CheckQyt);
+    }
+
+    [Fact]
+    public void J57_SamplesJudgeTheItemAndTheOrderAndRemarksAreKept()
+    {
+        TestDatabase.Seed(new MesQaItemsDetect01 { Id = 570001, ReleaseNo = "IQC-J57" });
+        TestDatabase.Seed(new MesQaItemsDetectDetail5 { Id = 570001, ReleaseNo = "IQC-J57", FcheckItem = "Size", CheckQyt = 3, FreQty = 1 });
+        var service = new LljService();
+
+        service.SetQSItemDetail(new MesQaItemsDetectDetail12 { MainId = 570001, ReleaseNo = "IQC-J57", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U57", count = 2 });
+        service.SetQSItemDetail(new MesQaItemsDetectDetail12 { MainId = 570001, ReleaseNo = "IQC-J57", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U57", count = 1 });
+        var detail = service.getXjDetail02ById(570001);
+        Assert.Equal(("不合格", 3m, 1m, 1), (detail.ItemXj01.FcheckResu, detail.ItemXj01.FenterQty.Value, detail.ItemXj01.FngQty.Value, detail.ItemXj01.Unqualified.Value));
+        Assert.Equal(3, detail.ItemXj02s.Count);
+
+        Assert.Equal(1, service.saveRemarksGid(new LLJDto { releaseNo = "IQC-J57", Remarks = "lot held" }));
+        Assert.Equal(1, service.saveRemarksPid(new LLJDto { pid = 570001, Remarks = "burr on edge" }));
+        var order = TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(h => h.ReleaseNo == "IQC-J57");
+        Assert.Equal(("不合格", "lot held"), (order.FcheckResu, order.Remarks));
+        Assert.Equal("burr on edge", Assert.Single(service.GetItems("IQC-J57", 570001)).Remarks);
+    }
+
+    [Fact]
+    public void J62_OqcOrdersAreListedAndTheirItemsRead()
+    {
+        TestDatabase.Seed(new MesItems { Id = 620001, ItemNo = "I-J62", ItemName = "Power bank", ItemModel = "PB-10", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesOqcItemsDetect02 { Id = 620001, ReleaseNo = "OQC-J62", ItemNo = "I-J62", Fsubmit = 0 });
+        TestDatabase.Seed(new MesOqcItemsDetectDetail5 { Id = 620001, ReleaseNo = "OQC-J62", FcheckItem = "Label" });
+        TestDatabase.Seed(new MesOqcItemsDetectDetail12 { Id = 620001, MainId = 620001, ReleaseNo = "OQC-J62", Fstand = "×" });
+        var manager = new MesOqcItemsDetect02Manager();
+
+        var (open, total) = manager.GetPage(new XJPageResult { id = "620001", result = "未完成", PageIndex = 1, Limit = 10 });
+        Assert.Equal(("Power bank", "PB-10", 1), (Assert.Single(open).ItemName, open[0].ItemModel, total));
+        Assert.Empty(manager.GetPage(new XJPageResult { id = "620001", result = "完成", PageIndex = 1, Limit = 10 }).Item1);
+
+        Assert.Equal("Label", Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J62" })).FcheckItem);
+        var detail = manager.getXjDetail02ById(620001);
+        Assert.Equal((1, 1), (detail.ItemXj01.Unqualified.Value, detail.ItemXj02s.Count));
+    }
+
+    [Fact]
+    public void J63_ScannedStockBarcodeComesWithItsItem()
+    {
+        TestDatabase.Seed(new MesItems { Id = 630001, ItemNo = "I-J63", ItemName = "Cable", ItemModel = "USB-C", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesInvItemStocks { Id = 630001, ItemBarcode = "B-J63-1", ItemNo = "I-J63", Quantity = 10 });
+
+        var stock = new MesOqcItemsDetect02Manager().GetItemBarCode(new XJPageResult { ItemCode = "B-J63-1" });
+        Assert.Equal(("I-J63", "Cable", "USB-C", 10m), (stock.ItemNo, stock.ItemName, stock.ItemModel, stock.Quantity.Value));
+    }
+
+    [Fact]
+    public void J68_ReturnInspectionIsCreatedWithItsItemsAndFindsItsReturnLines()
+    {
+        TestDatabase.Seed(new MesItems { Id = 680001, ItemNo = "I-J68", ItemName = "Fan", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesReturnwareDetails { Id = 680001, ReturnType = "TH01", ReturnNo = "TH-J68", ItemNo = "I-J68", Quantity = 3, Remarks = "noisy" });
+        var service = new THJService();
+        var dto = new THJDto
+        {
+            userNo = "U68",
+            from = new QsQaItemThj { ReleaseNo = "THJ-J68", ItemNo = "I-J68", BillNo = "TH01-TH-J68", Sl = 3 },
+            items = new List<QsQaItemThj01> { new() { ProjName = "Noise", LevelNum = 2 }, new() { ProjName = "Look", LevelNum = 1 } }
+        };
+
+        Assert.Equal(2, service.saveItem(dto));
+        var gid = dto.gid.Value;
+        Assert.Equal("U68", TestDatabase.Db.Queryable<QsQaItemThj>().First(h => h.Id == gid).CreateBy);
+        Assert.Equal(2, TestDatabase.Db.Queryable<QsQaItemThj01>().Where(i => i.Pid == gid).Count());
+
+        var line = (IDictionary<string, object>)Assert.Single(service.getReturnDetails(gid.ToString()));
+        Assert.Equal(("TH01", "TH-J68", "Fan", "noisy"), (line["RETURNTYPE"], line["RETURNNO"], line["ITEMNAME"], line["REMARKS"]));
+        var info = (IDictionary<string, object>)Assert.Single(service.getReturnwareInfo("TH01", "TH-J68"));
+        Assert.Equal("TH01-TH-J68", info["RETURNORDERNO"]);
+    }
+
+    [Fact]
+    public void J69_SampleResultsJudgeTheItemAndRemarksAreKept()
+    {
+        TestDatabase.Seed(new QsQaItemThj { Id = 690001, ReleaseNo = "THJ-J69", ItemNo = "I-J69", BillNo = "TH01-TH-J69" });
+        TestDatabase.Seed(new QsQaItemThj01 { Id = 690001, Pid = 690001, ProjName = "Noise", LevelNum = 2, IsPass = -1 });
+        var service = new THJService();
+        decimal? IsPass() => TestDatabase.Db.Queryable<QsQaItemThj01>().First(i => i.Id == 690001).IsPass;
+
+        service.SetQSItemDetail(690001, 690001, "√", "OK", "U69", 1);
+        Assert.Equal(-1m, IsPass());
+        service.SetQSItemDetail(690001, 690001, "×", "NG", "U69", 1);
+        Assert.Equal(0m, IsPass());
+        var failed = TestDatabase.Db.Queryable<QsQaItemThj02>().First(r => r.Pid == 690001 && r.Fstand == "×");
+        service.UpdateQSItemDetail(failed.Id.Value, 690001, 690001, "√", "OK", "U69");
+        Assert.Equal(1m, IsPass());
+
+        Assert.Equal(1, service.saveRemarksPid(690001, "quiet now"));
+        Assert.Equal(1, service.saveRemarksGid(690001, "customer misuse"));
+        var detail = (IDictionary<string, object>)service.getThjDetail02ById(690001);
+        var item = detail["itemThj01"];
+        Assert.Equal(("合格", "quiet now", "customer misuse"), (Member(item, "result"), Member(item, "remarks"), Member(item, "bhgyy")));
+        Assert.Equal(2, ((System.Collections.IList)detail["itemThj02s"]).Count);
+    }
+
+    [Fact]
+    public void J70_ReturnInspectionIsSubmittedOnlyWhenEveryItemIsJudged()
+    {
+        TestDatabase.Seed(new QsQaItemThj { Id = 700001, ReleaseNo = "THJ-J70" });
+        TestDatabase.Seed(new QsQaItemThj01 { Id = 700001, Pid = 700001, IsPass = 1 }, new QsQaItemThj01 { Id = 700002, Pid = 700001, IsPass = -1 });
+        var service = new THJService();
+
+        Assert.Equal("存在未完成的检验项目，请完成所有检验后再提交", Assert.Throws<Exception>(() => service.SubmitTHJResult(700001, "U70")).Message);
+        TestDatabase.Db.Updateable<QsQaItemThj01>().SetColumns(i => i.IsPass == 0).Where(i => i.Id == 700002).ExecuteCommand();
+        Assert.True(service.SubmitTHJResult(700001, "U70"));
+        var sheet = TestDatabase.Db.Queryable<QsQaItemThj>().First(h => h.Id == 700001);
+        Assert.Equal(("已完成", "U70"), (sheet.FcheckResu, sheet.FcheckBy));
     }
 }
