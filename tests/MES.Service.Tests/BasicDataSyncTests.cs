@@ -292,4 +292,23 @@ public class BasicDataSyncTests
         Assert.Equal("CGSQ-J13-2B", manager.GetSingle(c => c.ERPID == 113002).Fbillno);
         Assert.Single(new CgsqDetailManager().GetList(l => l.ERPHID == 113002));
     }
+
+    [Fact]
+    public void J09_ProjectGetsOneSequencedIdPerOrgKeptAcrossUpdates()
+    {
+        var manager = new MesProjectManager();
+        ErpProject Project(string type, string name, params string[] orgs) => new()
+        {
+            ID = "90001", Type = type, Code = "PRJ-J09", Name = name, FUseOrgId = orgs.Select(o => new ErpDetail { FUseOrgId = o }).ToList()
+        };
+
+        Assert.True(manager.Save(Project("2", "first", "9100", "9200")));
+        var ids = manager.GetList(p => p.ProjectCode == "PRJ-J09").OrderBy(p => p.UseOrgId).Select(p => p.Id).ToList();
+        Assert.Equal(2, ids.Distinct().Count());
+        Assert.Equal(ids.Select(i => i.ToString()), TestDatabase.Db.Queryable<MesLinkU9>().Where(l => l.U9Id == "90001" && l.TableType == "MES_PROJECT").ToList().OrderBy(l => l.OrgId).Select(l => l.MesId));
+
+        Assert.True(manager.Save(Project("4", "renamed", "9200")));
+        var kept = Assert.Single(manager.GetList(p => p.ProjectCode == "PRJ-J09"));
+        Assert.Equal((ids[1], "renamed"), (kept.Id, kept.ProjectName));
+    }
 }

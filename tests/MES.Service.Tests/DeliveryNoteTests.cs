@@ -43,4 +43,33 @@ public class DeliveryNoteTests
         Assert.Throws<NotImplementedException>(() => notes.Save(Note("SHD-J25-2", "no lines")));
         Assert.Null(notes.GetSingle(n => n.DeliveryNo == "SHD-J25-2"));
     }
+
+    [Fact]
+    public void J26_BarcodesAreGeneratedForTheLineNumberedOnAndDeleted()
+    {
+        Assert.True((bool)new MesDeliveryNoteManager().Save(Note("SHD-J26", "", "260001", "260002")));
+        var manager = new MesDeliveryNoteBarcodeManager();
+
+        var first = manager.Save(new PrintBarcode { LineNo = "260001", IncludeQty = "2", FCount = "2", PackageQty = "4" });
+        Assert.Equal(new[] { "SHD-J26-260001-001", "SHD-J26-260001-002" }, first.Select(b => b.Barcodes));
+        Assert.All(first, b => Assert.Equal((2m, "260001"), (b.IncludeQty.Value, b.LineNo)));
+        var all = (List<ReturnBarcode>)manager.SaveList(new List<PrintBarcode>
+        {
+            new() { LineNo = "260001", IncludeQty = "1", FCount = "1" }, new() { LineNo = "260002", IncludeQty = "3", FCount = "1" }
+        });
+        Assert.Equal(new[] { "SHD-J26-260001-001", "SHD-J26-260001-002", "SHD-J26-260001-003", "SHD-J26-260002-001" }, all.Select(b => b.Barcodes));
+        var stored = TestDatabase.Db.Queryable<MES.Service.Modes.DeliveryNote.MesDeliveryNoteBarcode>().First(b => b.SmallBarcode == "SHD-J26-260002-001");
+        Assert.Equal(("SHD-J26", "P260002", "S125"), (stored.DeliveryNo, stored.ProductCode, stored.SuppNo));
+
+        Assert.True((bool)manager.DeleteBarcode(new ErpBarcode { SmallBarcode = "SHD-J26-260001-003" }));
+        Assert.Equal(2, manager.GetMesShdBarcode("260001").Count);
+    }
+
+    [Fact]
+    public void J26_AnUnknownLineIsRefusedWithTheProceduresMessage()
+    {
+        var refused = Assert.Throws<Exception>(() => new MesDeliveryNoteBarcodeManager().Save(new PrintBarcode { LineNo = "269999", IncludeQty = "1", FCount = "1" }));
+        Assert.Equal("送货单行 269999 不存在", refused.Message);
+        Assert.Empty(new MesDeliveryNoteBarcodeManager().GetMesShdBarcode("269999"));
+    }
 }

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MES.Service.Tests;
 
-/// <summary>Area P: shared helpers: app settings (J98) and the paging every repository class inherits (J101).</summary>
+/// <summary>Area P: shared helpers: app settings (J98), sequences (J99), a user's factory (J100) and the paging every repository class inherits (J101).</summary>
 public class HelpersTests
 {
     [Fact]
@@ -57,5 +57,20 @@ public class HelpersTests
         pars.OrderBys = new List<string> { "QUANTITY; DELETE FROM MES_INV_ITEM_IN_C_DETAILS2" };
         Assert.Throws<ArgumentException>(() => Page(pars, 1, 2));
         Assert.Equal(3, Page(new QueryParameters { Parameters = pars.Parameters }, 1, 10).Total);
+    }
+
+    [Fact]
+    public void J99_SequenceGivesTheNextValueEachCall()
+    {
+        Assert.Equal(1m, GetSeqUtil.GetSeq("SEQ_J99"));
+        Assert.Equal(2m, GetSeqUtil.GetSeq("SEQ_J99"));
+        Assert.Throws<ArgumentException>(() => GetSeqUtil.GetSeq("SEQ_J99 FROM DUAL; --"));
+    }
+
+    [Fact]
+    public void J100_UsersFactoryAndCompanyAreFoundByTrimmedUpperCaseCode()
+    {
+        TestDatabase.Seed(new SysUser { Fid = "1000001", Fcode = "U100", Ffactory = "1000", Fcompany = "2000" });
+        Assert.Equal(("1000", "2000"), UserUtil.GetFactory(" u100 "));
     }
 }

@@ -36,4 +36,10 @@ public static class TestDatabase
     public static SqlSugarClient Db => new(new ConnectionConfig { ConnectionString = AppsettingsUtility.Settings.DataBaseConn, DbType = DbType.Oracle });
 
     public static void Seed<T>(params T[] rows) where T : class, new() => Db.Insertable(rows.ToList()).ExecuteCommand();
+
+    /// <summary>The numbering rule getbillcode1 follows for a bill type (prefix, yyMMdd, 4 digits), once.</summary>
+    public static void BillCode(string billType, string prefix) => Db.Ado.ExecuteCommand(
+        @"INSERT INTO SYS_BILL_CODE (FACTORY, COMPANY, BILL_TYPE, PREFIX, DATE_FORMAT, SERIAL_LENGTH)
+          SELECT '1000', '1000', :t, :p, 'yyMMdd', 4 WHERE NOT EXISTS (SELECT 1 FROM SYS_BILL_CODE WHERE BILL_TYPE = :t)",
+        new SugarParameter("t", billType), new SugarParameter("p", prefix));
 }

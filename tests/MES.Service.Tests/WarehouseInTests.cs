@@ -88,4 +88,112 @@ public class WarehouseInTests
         Assert.Equal("入库单号不存在", Assert.Throws<Exception>(() => manager.MesToErpParam(new WarehouseQuery { billNo = "CGRK-J33-NONE", Type = "A" })).Message);
         Assert.Equal("没有找到相关数据", Assert.Throws<Exception>(() => manager.SaveMessageCenter(new WarehouseQuery { billNo = "CGRK-J33-EMPTY", Type = "A" })).Message);
     }
+
+    private static void SeedStore(decimal id, string depotCode, string sectionCode, string itemNo)
+    {
+        TestDatabase.Seed(new MesDepots { DepotId = id, DepotCode = depotCode, DepotName = "Store " + depotCode, Zuid = id.ToString(), Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesDepotSections { DepotSectionId = id, DepotSectionCode = sectionCode, DepotId = id, Zuid = id });
+        TestDatabase.Seed(new MesUnit { Id = id, Fname = "pcs", Fnumber = "PCS" });
+        TestDatabase.Seed(new MesItems { Id = id, ItemNo = itemNo, ItemName = "Item " + itemNo, ItemUnit = id.ToString(), Factory = "1000", Company = "1000" });
+    }
+
+    private static MesInvItemBarcodes Label(string barcode, string itemNo, decimal quantity, short comeFlg) => new()
+    {
+        ItemBarcode = barcode, ItemNo = itemNo, Quantity = quantity, ComeFlg = comeFlg, SuppNo = "S" + itemNo, BillNo = "ARN-" + itemNo,
+        Mblnr = "PO-" + itemNo, Zeile = 1, LotNo = "L1", Factory = "1000", Company = "1000"
+    };
+
+    [Fact]
+    public void J32_ScannedBarcodesAreBookedIntoTheSectionOnTodaysReceipt()
+    {
+        SeedStore(320001, "W32", "S32-A", "I-J32");
+        TestDatabase.Seed(new MesSupplier { Id = 320001, SuppNo = "SI-J32", SuppName = "Supplier 32" });
+        TestDatabase.Seed(Label("B-J32-1", "I-J32", 6, 1), Label("B-J32-2", "I-J32", 4, 1));
+        TestDatabase.BillCode("CGRK", "CG");
+        var manager = new MesInvItemInCDetailsManager();
+        PurchaseInventory Scan(string barcode) => manager.SaveBarCodes(new WarehouseQuery { userName = "U32", sectionCode = "S32-A", barcode = barcode });
+
+        var first = Scan("B-J32-1");
+        var second = Scan("B-J32-2");
+        Assert.Equal(("I-J32", 6m, "I-J32", 10m), (first.ItemNo, first.SumQuantity.Value, second.ItemNo, second.SumQuantity.Value));
+        Assert.Equal(first.ItemIns.Id, second.ItemIns.Id);
+        Assert.Equal(("CG" + DateTime.Now.ToString("yyMMdd") + "0001", "Store W32", "Supplier 32", "ARN-I-J32"),
+            (second.ItemIns.BillNo, second.ItemIns.DepotName, second.ItemIns.SuppName, second.ItemIns.CbillNo));
+        var line = Assert.Single(second.ItemInDetails);
+        Assert.Equal((10m, "PO-I-J32", 1m), (line.Quantity.Value, line.Ebeln, line.EbelnLineNo.Value));
+        Assert.Equal(new[] { ("B-J32-1", "pcs"), ("B-J32-2", "pcs") }, second.InvItemInCDetails.Select(d => (d.ItemBarcode, d.ItemUnit)));
+        var stock = TestDatabase.Db.Queryable<MesInvItemStocks>().First(s => s.ItemBarcode == "B-J32-2");
+        Assert.Equal(("W32", "S32-A", 4m), (stock.DepotsCode, stock.DepotSectionsCode, stock.Quantity.Value));
+
+        Assert.Equal("条码 B-J32-1 已入库", Assert.Throws<Exception>(() => Scan("B-J32-1")).Message);
+        Assert.Equal("条码 B-J32-9 不存在", Assert.Throws<Exception>(() => Scan("B-J32-9")).Message);
+    }
+
+    [Fact]
+    public void J34_OpeningLabelIsReceivedOnANumberedReceipt()
+    {
+        SeedStore(340001, "W34", "S34-A", "I-J34");
+        TestDatabase.Seed(Label("B-J34-1", "I-J34", 5, 0), Label("B-J34-2", "I-J34", 1, 1));
+        TestDatabase.BillCode("QCRK", "QC");
+        var server = new OpeningReceiptServer();
+        MesInvItemBarcodes Scan(string barcode) => server.ScanInBarcodeQC(new WarehouseQuery { userName = "U34", sectionCode = "S34-A", barcode = barcode });
+
+        Assert.Equal(5m, Scan("B-J34-1").Quantity);
+        var form = server.GetForm(new WarehouseQuery { barcode = "B-J34-1" });
+        Assert.Equal(("QC" + DateTime.Now.ToString("yyMMdd") + "0001", "W34"), (form.ItemIns.BillNo, form.ItemIns.DepotsCode));
+        Assert.Equal("S34-A", Assert.Single(form.InvItemInCDetails).DepotSectionCode);
+        Assert.Equal(5m, Assert.Single(form.ItemStocks).Quantity);
+
+        Assert.Equal("条码重复扫描，请核对！", Assert.Throws<Exception>(() => Scan("B-J34-1")).Message);
+        Assert.Equal("条码不是期初条码，无法用期初入库！", Assert.Throws<Exception>(() => Scan("B-J34-2")).Message);
+    }
+
+    [Fact]
+    public void J35_OpeningLabelsAreNumberedPerItemAndDayAndPrinted()
+    {
+        TestDatabase.Seed(new MesBarcodeType { Id = 350001, TypeCode = 108, JvmSerialDigit = 4 });
+        TestDatabase.Seed(new MesItems { Id = 350001, ItemNo = "I-J35", ItemName = "Nut", ItemUnit = "pcs", Factory = "1000", Company = "1000" });
+        var service = new OrganizeService();
+        var query = new WarehouseQuery { ItemNo = "I-J35", ItemName = "Nut", ItemModel = "M6", OrgName = "Org", OrgOwner = "Owner", ItemNum = "20", Printnumn = "2", userName = "U35" };
+        var day = DateTime.Now.ToString("yyyyMMdd");
+
+        var printed = service.GetBarcodeQcok(query);
+        Assert.Equal(new[] { "I-J35" + day + "90001", "I-J35" + day + "90002" }, printed.Select(p => p.Strp1));
+        Assert.Single(printed.Select(p => p.Id).Distinct());
+        Assert.Equal("20 pcs", printed[0].Strp5);
+        var label = TestDatabase.Db.Queryable<MesInvItemBarcodes>().First(b => b.ItemBarcode == "I-J35" + day + "90002");
+        Assert.Equal(("初始库存", 20m, "Org"), (label.Memo, label.Quantity.Value, label.OrgName));
+
+        var next = service.GetBarcodeQcok(query);
+        Assert.Equal("I-J35" + day + "90003", next[0].Strp1);
+        Assert.NotEqual(printed[0].Id, next[0].Id);
+    }
+
+    [Fact]
+    public void J36_MiscReceiptsTakeTheirIdsFromTheSequenceAndAreDeleted()
+    {
+        TestDatabase.Seed(new MesDepots { DepotId = 360001, DepotCode = "W36", DepotName = "Store W36" });
+        TestDatabase.Seed(new SysDepartment { Departmentid = 360001, Departmentcode = "D36", Departmentname = "Dept 36" });
+        TestDatabase.Seed(new MesItems { Id = 360001, ItemNo = "I-J36", ItemName = "Washer" });
+        TestDatabase.Seed(new MesLinkU9 { TableType = "MES_ITEMS", U9Id = "U9-J36", MesId = "360001" });
+        var manager = new MesItemQtrkManager();
+        MesItemQtRKDto Request(string type, string applyNo) => new()
+        {
+            from = new MesItemQtRKFrom { Type = type, ApplyNumber = applyNo, FromWarehouse = "360001", ApplyDept = "360001" },
+            items = new List<MesItemQtRKList> { new() { ItemId = "U9-J36", AppliedQuantity = 3 } }
+        };
+
+        Assert.True(manager.MiscellaneousReceipts(Request("1", "QTRK-J36-1")));
+        Assert.True(manager.MiscellaneousReceipts(Request("1", "QTRK-J36-2")));
+        var first = manager.GetSingle(r => r.Qtck == "QTRK-J36-1");
+        var second = manager.GetSingle(r => r.Qtck == "QTRK-J36-2");
+        Assert.Equal(first.Id + 1, second.Id);
+        Assert.Equal(("W36", "Dept 36"), (first.Qt011, first.Qt009));
+        var line = TestDatabase.Db.Queryable<MesItemQtrrDetail>().First(d => d.Mid == second.Id);
+        Assert.Equal(("I-J36", 3m), (line.Qd002, line.Qd007.Value));
+
+        Assert.True(manager.MiscellaneousReceipts(Request("4", "QTRK-J36-1")));
+        Assert.Null(manager.GetSingle(r => r.Qtck == "QTRK-J36-1"));
+        Assert.Throws<NotImplementedException>(() => manager.MiscellaneousReceipts(Request("1", "QTRK-J36-2")));
+    }
 }

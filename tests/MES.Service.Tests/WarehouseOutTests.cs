@@ -46,4 +46,30 @@ public class WarehouseOutTests
         Assert.Equal("此条码已经接收,请检查！", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2", billNo = "SCLL-J43-2" })).Message);
         Assert.Equal("条码不符合接收条件,请检查！", Assert.Throws<Exception>(() => manager.GetOutList(new WarehouseQuery { barcode = "B43-2" })).Message);
     }
+
+    [Fact]
+    public void J38_MiscIssuesTakeTheirIdsFromTheSequenceAndAreDeleted()
+    {
+        TestDatabase.Seed(new MesDepots { DepotId = 380001, DepotCode = "W38", DepotName = "Store W38" });
+        TestDatabase.Seed(new SysDepartment { Departmentid = 380001, Departmentcode = "D38", Departmentname = "Dept 38" });
+        TestDatabase.Seed(new MesItems { Id = 380001, ItemNo = "I-J38", ItemName = "Spring" });
+        TestDatabase.Seed(new MesLinkU9 { TableType = "MES_ITEMS", U9Id = "U9-J38", MesId = "380001" });
+        var manager = new MesItemQtManager();
+        MesItemQtDto Request(string type, string applyNo) => new()
+        {
+            from = new MesItemQtFrom { Type = type, ApplyNumber = applyNo, FromWarehouse = "380001", ApplyDept = "380001" },
+            items = new List<MesItemQtList> { new() { ItemId = "U9-J38", AppliedQuantity = 2 } }
+        };
+
+        Assert.True(manager.MiscellaneousIssues(Request("1", "QTCK-J38-1")));
+        Assert.True(manager.MiscellaneousIssues(Request("1", "QTCK-J38-2")));
+        var first = manager.GetSingle(r => r.Qtck == "QTCK-J38-1");
+        var second = manager.GetSingle(r => r.Qtck == "QTCK-J38-2");
+        Assert.Equal(first.Id + 1, second.Id);
+        var line = TestDatabase.Db.Queryable<MesItemQtDatall>().First(d => d.Mid == second.Id);
+        Assert.Equal(("I-J38", 2m), (line.Qd002, line.Qd007.Value));
+
+        Assert.True(manager.MiscellaneousIssues(Request("4", "QTCK-J38-1")));
+        Assert.Null(manager.GetSingle(r => r.Qtck == "QTCK-J38-1"));
+    }
 }
