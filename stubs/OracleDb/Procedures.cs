@@ -25,10 +25,11 @@ namespace OracleDb
             db.Rows(sql, values).FirstOrDefault();
 
         /// <summary>Sample size, acceptance and rejection numbers of a check item for a lot, from the
-        /// AQL tables: the level column of MES_QM_AQL2 (named by the check level) gives the sample
-        /// size letter for the lot size, and MES_QM_AQL3 gives the sample size and, in the column
-        /// named inside the AQL level's brackets, the acceptance number. Null when the tables have
-        /// no answer.</summary>
+        /// AQL tables: the sampling plan (MES_QM_AQL1 of the item's sample size no, or the enabled
+        /// one when the item names none), its MES_QM_AQL2 level column (named by the check level)
+        /// for the sample size letter of the lot size, and MES_QM_AQL3 for the sample size and, in
+        /// the column named inside the AQL level's brackets, the acceptance number. Null when the
+        /// tables have no answer.</summary>
         private static (decimal Sample, decimal Ac, decimal Re)? Aql(SugarDb db, string sampleSizeNo, string checkLevel, string facLevel, decimal lot)
         {
             var level = new[] { "S1", "S2", "S3", "S4", "(III)", "(II)", "(I)" }.FirstOrDefault(l => checkLevel?.Contains(l) == true);
@@ -37,10 +38,11 @@ namespace OracleDb
             if (level == null || close < 0) return null;
             var acColumn = facLevel.Substring(open + 1, close - open - 1);
             if (!db.Columns("MES_QM_AQL3").Contains(acColumn)) return null;
-            var word = db.Scalar($@"SELECT B.FLEVEL_{level.Trim('(', ')')} FROM MES_QM_AQL1 A JOIN MES_QM_AQL2 B ON B.AQL1_ID = A.ID
-                WHERE A.SAMPLE_SIZE_NO = :s AND B.LOT_FROM <= :q AND :q <= B.LOT_TO", ("s", sampleSizeNo), ("q", lot));
-            var row = word == null ? null : Row(db, $@"SELECT C.FSAMPLE_SIZE_WORD, C.""{acColumn}"" AC FROM MES_QM_AQL1 A JOIN MES_QM_AQL3 C ON C.AQL1_ID = A.ID
-                WHERE A.SAMPLE_SIZE_NO = :s AND C.SAMPLE_SIZE_WORD = :w", ("s", sampleSizeNo), ("w", word));
+            var plan = db.Scalar("SELECT ID FROM MES_QM_AQL1 WHERE SAMPLE_SIZE_NO = :s OR (:s IS NULL AND ISENABLED = 1) ORDER BY ID", ("s", sampleSizeNo));
+            var word = plan == null ? null : db.Scalar($"SELECT FLEVEL_{level.Trim('(', ')')} FROM MES_QM_AQL2 WHERE AQL1_ID = :p AND LOT_FROM <= :q AND :q <= LOT_TO",
+                ("p", plan), ("q", lot));
+            var row = word == null ? null : Row(db, $@"SELECT FSAMPLE_SIZE_WORD, ""{acColumn}"" AC FROM MES_QM_AQL3 WHERE AQL1_ID = :p AND SAMPLE_SIZE_WORD = :w",
+                ("p", plan), ("w", word));
             if (row == null) return null;
             var ac = Number(row["AC"]);
             return (Math.Min(Number(row["FSAMPLE_SIZE_WORD"]), lot), ac, ac + 1);
