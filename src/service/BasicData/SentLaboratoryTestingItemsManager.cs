@@ -68,7 +68,7 @@ namespace MES.Service.service.BasicData
         public string GetBillCode(string param1, string param2, string param3)
         {
             string resultValue = null;
-            string connectionString = "User Id=<db_user>;Password=<db_password>;Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=192.168.0.100)(PORT=1521))(CONNECT_DATA=(SERVICE_NAME=ORCL)))";
+            string connectionString = util.AppsettingsUtility.Settings.DataBaseConn;
             // The function is called through dual so that ExecuteScalar returns its single value.
             string query = "SELECT getbillcode1(:param1, :param2, :param3) FROM dual";
 
