@@ -227,4 +227,51 @@ public class ErpDocumentSyncTests
         Assert.Null(orders.GetSingle(m => m.Erpid == 122001));
         Assert.Empty(lines.GetList(l => l.ItemMoveId == 122001));
     }
+
+    [Fact]
+    public void J20_ReturnNoticeGeneratesItsInspectionAndRecomputesTheOrder()
+    {
+        TestDatabase.BillCode("THJYD", "THJ");
+        TestDatabase.Seed(new MesSalesOrder { OrderId = "XS-J20", OrderType = "XSDD01", Over = 0 });
+        TestDatabase.Seed(new MesSalesOrderDetail { OrderId = "XS-J20", OrderType = "XSDD01", OrderNumber = "1", ProductCode = "M20", OrderQuantity = 5, DeliveredQuantity = 7 });
+        var manager = new MesReturnwareManager();
+        decimal? Over() => new MesSalesOrderManager().GetSingle(o => o.OrderId == "XS-J20").Over;
+        List<QsQaItemThj> Sheets() => TestDatabase.Db.Queryable<QsQaItemThj>().Where(s => s.BillNo == "TH01-TH-J20").ToList();
+        var notice = new ErpReturn
+        {
+            ErpReturnWares = new ErpReturnWare { Type = "2", ReturnType = "TH01", ReturnNo = "TH-J20", CustNo = "C20" },
+            ErpReturnWareDetailss = new List<ErpReturnWareDetails>
+            {
+                new() { ReturnType = "TH01", ReturnNo = "TH-J20", ItemNo = "M20", Quantity = 2, OrderType = "XSDD01", OrderNo = "XS-J20", OrderNumber = "1" }
+            }
+        };
+
+        Assert.True(manager.Save(notice));
+        Assert.Equal(2m, Assert.Single(new MesReturnwareDetailsManager().GetList(d => d.ReturnNo == "TH-J20")).Quantity);
+        var sheet = Assert.Single(Sheets());
+        Assert.Equal(("M20", 2m), (sheet.ItemNo, sheet.Sl.Value));
+        Assert.StartsWith("THJ", sheet.ReleaseNo);
+        Assert.Equal(1m, Over());
+
+        Assert.True(manager.Delete(new YFDelete { FBillNo = "TH-J20", FBillTypeID = "TH01" }));
+        Assert.Empty(Sheets());
+        Assert.Equal(0m, Over());
+    }
+
+    [Fact]
+    public void J23_OutsourcedWorkOrderIsLinkedToItsPurchaseOrderLine()
+    {
+        TestDatabase.Seed(new MesSupplier { Id = 230002, SuppNo = "S23", SuppName = "Supplier 23" });
+        TestDatabase.Seed(new MesRohIn { Id = 230002, BillNo = "PO-J23", Supplier = "230002" });
+        TestDatabase.Seed(new MesRohInData { Id = 230002, BillNo = "PO-J23", PurchaseOrderLineNumber = "3", OutsourcingOrderId = "230002" });
+        var order = new ErpWYOrder
+        {
+            OrderDto = new ErpProductionOrderDto { Type = "4", FPPOMID = "230002", FBillNo = "MO-J23-WW", FQty = "10", FPurOrderEntrySeq = "0" },
+            Items = new List<ErpProductionOrderSubDto> { new() { FPPOMID = "230002", FPPOMENTRYID = "230021", FSEQ = "1", FMaterialID2 = "M23" } }
+        };
+
+        Assert.True(new WorkOrderManager().Save(order));
+        var stored = new WorkOrderManager().GetSingle(o => o.ErpId == "230002");
+        Assert.Equal(("PO-J23", 3L, "S23"), (stored.PurchaseOrderNo, stored.PurchaseOrderEntrySeq.Value, stored.SUPPLIER));
+    }
 }

@@ -442,4 +442,48 @@ public class QualityTests
         var sheet = TestDatabase.Db.Queryable<QsQaItemThj>().First(h => h.Id == 700001);
         Assert.Equal(("已完成", "U70"), (sheet.FcheckResu, sheet.FcheckBy));
     }
+
+    [Fact]
+    public void J63_ScannedBarcodesBecomeAnOqcOrderWithTheItemsCheckItems()
+    {
+        TestDatabase.BillCode("OQC", "OQC");
+        TestDatabase.Seed(new MesOqcCheckitemDt { Id = 630001, ItemNo = "I-J63-S", FcheckItem = "Label", Forder = 1, CheckQty = 5 });
+        var dto = new OQCDto
+        {
+            CreateUser = "U63",
+            ItemBarCodeData = new List<MesInvItemStocks>
+            {
+                new() { ItemNo = "I-J63-S", ItemBarcode = "B-J63-S1", Quantity = 4, TaskNo = "SO-J63" },
+                new() { ItemNo = "I-J63-S", ItemBarcode = "B-J63-S2", Quantity = 6, TaskNo = "SO-J63" }
+            }
+        };
+
+        var id = new MesOqcItemsDetect02Manager().ItemBarCodeSubmit(dto);
+        var order = TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == id);
+        Assert.Equal(("I-J63-S", 10m, "SO-J63"), (order.ItemNo, order.PlanQty.Value, order.SaleOrderNo));
+        Assert.StartsWith("OQC", order.ReleaseNo);
+        Assert.Equal(2, TestDatabase.Db.Queryable<MesOqcBarcode>().Where(b => b.Pid == id).Count());
+        Assert.Equal("Label", TestDatabase.Db.Queryable<MesOqcItemsDetectDetail5>().First(i => i.ReleaseNo == order.ReleaseNo).FcheckItem);
+    }
+
+    [Fact]
+    public void J68_InspectionItemsComeFromTheItemsQualityStandard()
+    {
+        TestDatabase.Seed(new QsQaItemThj { Id = 680002, ReleaseNo = "THJ-J68-2", ItemNo = "I-J68-2" });
+        TestDatabase.Seed(new MesQualityStandard { Id = 680002, ItemNo = "I-J68-2", ProjName = "Noise", LevelNum = 2, QsName = "Return std" });
+
+        var item = Assert.Single(new THJService().setInspectItem("680002", "U68"));
+        Assert.Equal(("Noise", 2m, "未检测", 0), (item.ProjName, item.LevelNum.Value, item.result, item.isCheck.Value));
+    }
+
+    [Fact]
+    public void J70_ReturnInspectionIsSubmittedThroughTheProcedure()
+    {
+        TestDatabase.Seed(new QsQaItemThj { Id = 700003, ReleaseNo = "THJ-J70-2", Tj = 0 });
+        TestDatabase.Seed(new QsQaItemThj01 { Id = 700003, Pid = 700003, IsPass = 1 });
+
+        Assert.Equal((true, "提交成功"), new THJService().SubmitTHJResultByProcedure("THJ-J70-2", "U70"));
+        var sheet = TestDatabase.Db.Queryable<QsQaItemThj>().First(h => h.Id == 700003);
+        Assert.Equal((1, "合格"), (sheet.Tj.Value, sheet.FcheckResu));
+    }
 }

@@ -196,4 +196,30 @@ public class WarehouseInTests
         Assert.Null(manager.GetSingle(r => r.Qtck == "QTRK-J36-1"));
         Assert.Throws<NotImplementedException>(() => manager.MiscellaneousReceipts(Request("1", "QTRK-J36-2")));
     }
+
+    [Fact]
+    public void J37_RejectedMaterialIsReturnedToTheSupplier()
+    {
+        TestDatabase.BillCode("INV_IN_BACK", "TL");
+        TestDatabase.Seed(new MesSupplier { Id = 370001, SuppNo = "S37", SuppName = "Supplier 37" });
+        TestDatabase.Seed(new MesUnit { Id = 370001, Fnumber = "PCS" });
+        TestDatabase.Seed(new MesItems { Id = 370001, ItemNo = "I-J37", ItemName = "Bracket", Fpurchaseunitid = "370001", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesInvItemArn { Id = 370001, BillNo = "ARN-J37", DepotsCode = "W37" });
+        TestDatabase.Seed(new MesInvItemArnDetail { Id = 370001, Mid = 370001, ItemNo = "I-J37", Quantity = 20 });
+        TestDatabase.Seed(new MesQaItemsDetect01 { Id = 370001, ReleaseNo = "IQC-J37", LotNo = "ARN-J37", ItemNo = "I-J37", SuppNo = "S37", FngHandle = "退货", LastupdateBy = "Q37", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesQaItemsDetectDetail5 { Id = 370001, ReleaseNo = "IQC-J37", FcheckResu = "不合格" });
+        TestDatabase.Seed(new Purdhb { Dhb001 = "ARN-J37", Dhb002 = "1", Dhb003 = "I-J37", Dhb006 = 20, Dhb007 = "PCS" });
+        var manager = new MesInvItemArnDetailManager();
+
+        var material = Assert.Single(manager.GetMaterial(new WarehouseQuery { ItemArnDetailIds = new[] { 370001m } }));
+        Assert.Equal(("I-J37", 20m, "W37", "PCS"), (material.FmaterialId, material.FrmRealQty.Value, material.FstockId, material.Funit));
+        material.UserName = "U37";
+        Assert.True(manager.SetMaterial(material));
+
+        Assert.Equal("退货", manager.GetById(370001m).CheckStates);
+        var header = TestDatabase.Db.Queryable<Purdka>().First(h => h.Dka005 == "S37");
+        Assert.Equal(("Supplier 37", true), (header.Dka006, header.Dka001.StartsWith("TL")));
+        Assert.Equal(20m, TestDatabase.Db.Queryable<Purdkb>().First(l => l.Dkb001 == header.Dka001).Dkb006);
+        Assert.Equal(1m, TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(q => q.Id == 370001).Modify1Flag);
+    }
 }
