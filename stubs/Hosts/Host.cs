@@ -49,6 +49,9 @@ namespace Hosts
                 {
                     reply = new Reply(500, "text/plain", Encoding.UTF8.GetBytes(e.Message));
                 }
+                // No keep-alive: a later host may get this port, and a pooled connection would
+                // still reach the closed listener.
+                response.KeepAlive = false;
                 response.StatusCode = reply.Status;
                 response.ContentType = reply.ContentType;
                 response.ContentLength64 = reply.Body.Length;
