@@ -486,4 +486,157 @@ public class QualityTests
         var sheet = TestDatabase.Db.Queryable<QsQaItemThj>().First(h => h.Id == 700003);
         Assert.Equal((1, "合格"), (sheet.Tj.Value, sheet.FcheckResu));
     }
+
+    [Fact]
+    public void J58_JudgedIqcOrderIsSubmittedOnce()
+    {
+        TestDatabase.Seed(new SysUser { Fid = "580101", Fcode = "U58", Ffactory = "1000", Fcompany = "1000" });
+        TestDatabase.Seed(new MesQaItemsDetect01 { Id = 580101, ReleaseNo = "IQC-J58", FcheckResu = "合格", Fsubmit = 0 });
+        var service = new LljService();
+
+        Assert.True(service.IqcQaSubmit(new LLJDto { releaseNo = "IQC-J58", userNo = "U58" }));
+        var order = TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(o => o.Id == 580101);
+        Assert.Equal((1m, "U58"), (order.Fsubmit.Value, order.FcheckBy));
+        Assert.Equal("检验单 IQC-J58 已提交", Assert.Throws<Exception>(() => service.IqcQaSubmit(new LLJDto { releaseNo = "IQC-J58", userNo = "U58" })).Message);
+    }
+
+    [Fact]
+    public void J60_ApprovedIssueSubmitsTheDispositionAndARejectionRevokesIt()
+    {
+        TestDatabase.Seed(new MesQaItemsDetect01 { Id = 600101, ReleaseNo = "IQC-J60", FcheckResu = "不合格", Fsubmit = 0 });
+        var manager = new MES.Service.service.QcIssueResult.QcIssueResultManager();
+        MES.Service.Dto.webApi.QcIssueResult.ErpQcIssueResult Result(string status) => new() { ProcessNo = "PN-J60", TCSTATU = "否", QCSTATU = status, FReview = "退货" };
+        MesQaItemsDetect01 Order() => TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(o => o.Id == 600101);
+
+        Assert.True((bool)manager.SaveProcessNo("IQC-J60", "PN-J60"));
+        Assert.True((bool)manager.Save(Result("同意")));
+        Assert.Equal((1m, "退货", "退料补料"), (Order().Fsubmit.Value, Order().FngHandle, Order().Fmrmode));
+
+        Assert.True((bool)manager.Save(Result("拒绝")));
+        Assert.Equal((0m, null, null), (Order().Fsubmit.Value, Order().FngHandle, Order().Fmrmode));
+        Assert.False((bool)manager.Save(Result("拒绝")));
+    }
+
+    private static void SeedAqlPlan(decimal id, string sampleSizeNo, decimal? enabled = null)
+    {
+        TestDatabase.Seed(new MesQmAql1 { Id = id, SampleSizeNo = sampleSizeNo, Isenabled = enabled });
+        TestDatabase.Seed(new MesQmAql2 { Id = id, Aql1Id = id, LotFrom = 1, LotTo = 1000, FlevelIi = "F" });
+        TestDatabase.Seed(new MesQmAql3 { Id = id, Aql1Id = id, SampleSizeWord = "F", FsampleSizeWord = 20, Aql0065 = 1 });
+    }
+
+    [Fact]
+    public void J63_ItemWithoutAnOqcStandardIsRefusedWithTheProceduresMessage()
+    {
+        TestDatabase.BillCode("OQC", "OQC");
+        var unknown = new OQCDto { CreateUser = "U63", ItemBarCodeData = new List<MesInvItemStocks> { new() { ItemBarcode = "B-J63-13", ItemNo = "I-J63-NONE", Quantity = 1 } } };
+        Assert.Equal("操作失败: 物料 I-J63-NONE 没有OQC检验标准", Assert.Throws<Exception>(() => new MesOqcItemsDetect02Manager().ItemBarCodeSubmit(unknown)).Message);
+    }
+
+    [Fact]
+    public void J64_SavedOqcItemsGetSampleSizeAcAndReFromTheEnabledPlan()
+    {
+        SeedAqlPlan(640101, "S64", 1);
+        TestDatabase.Seed(new MesOqcItemsDetect02 { Id = 640101, ReleaseNo = "OQC-J64", PlanQty = 8 });
+        var items = new MesOqcItemsDetect02Manager().SaveItem("OQC-J64", new List<QsItemIpiItem>
+        {
+            new() { ProjName = "Size", LevelNum = 3, FcheckLevel = "一般(II)", FacLevel = "AQL(AQL_0_065)" },
+            new() { ProjName = "Colour", LevelNum = 2, FcheckLevel = "none" }
+        });
+
+        Assert.Equal(new[] { ("Size", 8m, 1m, 2m), ("Colour", 2m, 0m, 0m) },
+            items.OrderBy(i => i.Id).Select(i => (i.FcheckItem, i.CheckQyt.Value, i.FacQty.Value, i.FreQty.Value)));
+    }
+
+    [Fact]
+    public void J65_AFailedSampleFailsTheItemAndTheOrder()
+    {
+        TestDatabase.Seed(new MesOqcItemsDetect02 { Id = 650101, ReleaseNo = "OQC-J65" });
+        TestDatabase.Seed(new MesOqcItemsDetectDetail5 { Id = 650101, ReleaseNo = "OQC-J65", FcheckItem = "Scratch", CheckQyt = 2, FreQty = 1 });
+        var manager = new MesOqcItemsDetect02Manager();
+
+        manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650101, ReleaseNo = "OQC-J65", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U65", count = 1 });
+        manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650101, ReleaseNo = "OQC-J65", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U65", count = 1 });
+        var item = Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J65" }));
+        Assert.Equal(("不合格", 2m, 1m), (item.FcheckResu, item.FenterQty.Value, item.FngQty.Value));
+        Assert.Equal("不合格", TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650101).FcheckResu);
+    }
+
+    [Fact]
+    public void J66_OqcOrderIsSubmittedOnceJudged()
+    {
+        TestDatabase.Seed(new MesOqcItemsDetect02 { Id = 660101, ReleaseNo = "OQC-J66", Fsubmit = 0 });
+        TestDatabase.Seed(new MesOqcItemsDetectDetail5 { Id = 660101, ReleaseNo = "OQC-J66", FcheckItem = "Weight", CheckQyt = 1, FreQty = 1 });
+        var manager = new MesOqcItemsDetect02Manager();
+        var submit = new LLJDto { releaseNo = "OQC-J66", userNo = "U66" };
+
+        Assert.Equal("检验单 OQC-J66 检验未完成，不能提交", Assert.Throws<Exception>(() => manager.IqcQaSubmit(submit)).Message);
+        manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 660101, ReleaseNo = "OQC-J66", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U66", count = 1 });
+        Assert.True(manager.IqcQaSubmit(submit));
+        var order = TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 660101);
+        Assert.Equal((1m, "合格", "U66"), (order.Fsubmit.Value, order.FcheckResu, order.FcheckBy));
+        Assert.Equal("检验单 OQC-J66 已提交", Assert.Throws<Exception>(() => manager.IqcQaSubmit(submit)).Message);
+    }
+
+    [Fact]
+    public void J67_ReleaseNoComesFromTheNumberingRuleElseTheFallback()
+    {
+        TestDatabase.BillCode("THJYD", "THJ");
+        var service = new THJService();
+        var day = DateTime.Now.ToString("yyMMdd");
+
+        var first = service.getMaxReleaseNo();
+        Assert.StartsWith("THJ" + day, first);
+        Assert.Equal(long.Parse(first.Substring(9)) + 1, long.Parse(service.getMaxReleaseNo().Substring(9)));
+        TestDatabase.Db.Ado.ExecuteCommand("UPDATE SYS_BILL_CODE SET BILL_TYPE = 'THJYD-OFF' WHERE BILL_TYPE = 'THJYD'");
+        try
+        {
+            Assert.Equal(new[] { "THJ" + day + "0001", "THJ" + day + "0001" }, new[] { service.getMaxReleaseNo(), service.getMaxReleaseNo() });
+        }
+        finally
+        {
+            TestDatabase.Db.Ado.ExecuteCommand("UPDATE SYS_BILL_CODE SET BILL_TYPE = 'THJYD' WHERE BILL_TYPE = 'THJYD-OFF'");
+        }
+    }
+
+    [Fact]
+    public void J67_InspectionsAreListedWithTheirReturnNoticeAndCustomer()
+    {
+        TestDatabase.Seed(new MesItems { Id = 670101, ItemNo = "I-J67", ItemName = "Hinge", ItemModel = "H-1" });
+        TestDatabase.Seed(new MesCustomer { CustNo = "C67", CustName = "Customer 67" });
+        TestDatabase.Seed(new MesReturnware { Id = 670101, ReturnType = "TH67", ReturnNo = "TH-J67", CustNo = "C67", BillDate = new DateTime(2026, 12, 1) });
+        TestDatabase.Seed(new MesReturnwareDetails { Id = 670101, ReturnType = "TH67", ReturnNo = "TH-J67", ItemNo = "I-J67", Quantity = 4, Remarks = "bent" });
+        TestDatabase.Seed(new QsQaItemThj { Id = 670101, ReleaseNo = "THJ-J67-1", ItemNo = "I-J67", BillNo = "TH67-TH-J67", Sl = 4, CreateDate = new DateTime(2026, 12, 2, 9, 0, 0) },
+            new QsQaItemThj { Id = 670102, ReleaseNo = "THJ-J67-2", ItemNo = "I-J67", BillNo = "TH67-TH-J67", Sl = 4, Tj = 1, CreateDate = new DateTime(2026, 12, 2, 15, 0, 0) });
+
+        var open = Assert.Single(new THJService().getPage(new THJPageResult { ItemNo = "I-J67", Tj = 0, CreateDate = new DateTime(2026, 12, 2) }));
+        Assert.Equal(("THJ-J67-1", "Hinge", "H-1", "TH-J67", "Customer 67", "bent", new DateTime(2026, 12, 1)),
+            (open.ReleaseNo, open.ItemName, open.ItemModel, open.ReturnNo, open.CustomerName, open.ReturnReason, open.BillDate.Value));
+        Assert.Equal("THJ-J67-2", Assert.Single(new THJService().getPage(new THJPageResult { ItemNo = "I-J67", Tj = 1 })).ReleaseNo);
+    }
+
+    [Fact]
+    public void J68_ItemsAreMadeOnceAndAnItemWithoutStandardIsRefused()
+    {
+        TestDatabase.Seed(new QsQaItemThj { Id = 680101, ReleaseNo = "THJ-J68-P", ItemNo = "I-J68P" }, new QsQaItemThj { Id = 680102, ReleaseNo = "THJ-J68-N", ItemNo = "I-J68-NONE" });
+        TestDatabase.Seed(new MesQualityStandard { Id = 680101, ItemNo = "I-J68P", ProjName = "Noise", LevelNum = 2 }, new MesQualityStandard { Id = 680102, ItemNo = "I-J68P", ProjName = "Look", LevelNum = 1 });
+        var service = new THJService();
+
+        Assert.Equal(new[] { "Noise", "Look" }, service.setInspectItem("680101").Select(i => i.ProjName));
+        Assert.Equal(2, service.setInspectItem("680101", "U68").Count);
+        Assert.Equal("获取检验项目失败: 物料 I-J68-NONE 没有检验标准", Assert.Throws<Exception>(() => service.setInspectItem("680102")).Message);
+    }
+
+    [Fact]
+    public void J70_ProcedureRefusesAnUnjudgedOrAlreadySentInspection()
+    {
+        TestDatabase.Seed(new QsQaItemThj { Id = 700101, ReleaseNo = "THJ-J70-P" });
+        TestDatabase.Seed(new QsQaItemThj01 { Id = 700101, Pid = 700101, IsPass = 1 }, new QsQaItemThj01 { Id = 700102, Pid = 700101, IsPass = -1 });
+        var service = new THJService();
+
+        Assert.Equal((false, "存在未完成的检验项目"), service.SubmitTHJResultByProcedure("THJ-J70-P", "U70"));
+        TestDatabase.Db.Updateable<QsQaItemThj01>().SetColumns(i => i.IsPass == 0).Where(i => i.Id == 700102).ExecuteCommand();
+        Assert.Equal((true, "提交成功"), service.SubmitTHJResultByProcedure("THJ-J70-P", "U70"));
+        Assert.Equal("不合格", TestDatabase.Db.Queryable<QsQaItemThj>().First(h => h.Id == 700101).FcheckResu);
+        Assert.Equal((false, "退货检验单 THJ-J70-P 已提交"), service.SubmitTHJResultByProcedure("THJ-J70-P", "U70"));
+    }
 }

@@ -102,4 +102,56 @@ public class WarehouseOutTests
         Assert.True(manager.MiscellaneousIssues(Request("4", "QTCK-J38-1")));
         Assert.Null(manager.GetSingle(r => r.Qtck == "QTCK-J38-1"));
     }
+
+    private static void SeedReturnSlip(decimal id, string slipNo, string itemNo, decimal quantity)
+    {
+        TestDatabase.Seed(new MesItems { Id = id, ItemNo = itemNo, ItemName = "Item " + itemNo, ItemModel = "M-" + itemNo, ItemUnit = id.ToString(), Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesUnit { Id = id, Fnumber = "PCS" });
+        TestDatabase.Seed(new MesInvItemOuts { Id = id, ItemOutNo = slipNo, BillTypeId = 200, TransactionNo = 203, Status = 1, DepotCode = "W" + id, SuppNo = "S" + id, Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesInvItemOutItems { Id = id, ItemOutId = id, ItemNo = itemNo, Quantity = quantity, PbillNo = "PO" + id, RkNo = "RK" + id, WorkLine = 1, DepotCode = "W" + id, Factory = "1000", Company = "1000" });
+    }
+
+    [Fact]
+    public void J40_ScannedBarcodesAreDeductedAgainstTheReturnUntilComplete()
+    {
+        SeedReturnSlip(400001, "NTL-J40", "I-J40", 10);
+        TestDatabase.Seed(new MesInvItemStocks { Id = 400001, ItemBarcode = "B-J40-1", ItemNo = "I-J40", Quantity = 6, DepotsCode = "W400001", DepotSectionsCode = "S40-A", IndepDate = new DateTime(2026, 1, 1), Factory = "1000", Company = "1000" },
+            new MesInvItemStocks { Id = 400002, ItemBarcode = "B-J40-2", ItemNo = "I-J40", Quantity = 4, DepotsCode = "W400001", DepotSectionsCode = "S40-B", IndepDate = new DateTime(2026, 2, 1), Factory = "1000", Company = "1000" });
+        var manager = new MesInvItemOutsManager();
+        WarehouseQuery Scan(string barcode) => new() { billNo = "NTL-J40", barcode = barcode, userName = "U40" };
+
+        var before = manager.GetSumItem(Scan("B-J40-1"));
+        Assert.Equal(("S40-A", "I-J40", 10m, 6m), (before.SumItem.Single().Depot, before.SumItem[0].ItemNo, before.SumItem[0].Qty, before.Quantity.Value));
+        Assert.False(manager.ScanCode(Scan("B-J40-1")));
+        Assert.Equal(("S40-B", 4m), manager.GetSumItem(Scan("B-J40-2")).SumItem.Select(i => (i.Depot, i.Qty)).Single());
+        Assert.True(manager.ScanCode(Scan("B-J40-2")));
+
+        Assert.Empty(manager.GetSumItem(Scan("B-J40-2")).SumItem);
+        Assert.Equal(10m, TestDatabase.Db.Queryable<MesInvItemOutItems>().First(l => l.Id == 400001).TlQty);
+        Assert.Equal(new[] { ("B-J40-1", 6m, "S40-A"), ("B-J40-2", 4m, "S40-B") }, manager.GetScanBarcode(new WarehouseQuery { id = 400001 })
+            .OrderBy(d => d.ItemBarcode).Select(d => (d.ItemBarcode, d.Quantity.Value, d.DepotSectionCode)));
+        Assert.Equal("条码重复扫描，请核对！", Assert.Throws<Exception>(() => manager.ScanCode(Scan("B-J40-1"))).Message);
+    }
+
+    [Fact]
+    public void J41_ApprovedReturnIsSentToTheErpWithItsScannedLines()
+    {
+        SeedReturnSlip(410001, "NTL-J41", "I-J41", 5);
+        TestDatabase.Seed(new MesSupplier { Id = 410001, SuppNo = "S410001" });
+        TestDatabase.Seed(new MesRohIn { Id = 410001, BillNo = "PO410001", Supplier = "410001" });
+        TestDatabase.Seed(new MesInvItemInCItems { Id = 410001, ItemInId = 410001, ItemNo = "I-J41", Ebeln = "PO410001", WorkLine = 1, BillNo = "RK410001", Quantity = 8 });
+        TestDatabase.Seed(new MesInvItemOutCDetails { Id = 410001, ItemOutId = 410001, ItemNo = "I-J41", PbillNo = "PO410001", RkNo = "RK410001", Quantity = 3 });
+        var manager = new MesInvItemOutsManager();
+        var query = new WarehouseQuery { id = 410001, billNo = "NTL-J41", Type = "A", userName = "U41" };
+
+        Assert.True(manager.Audit(query));
+        var message = manager.SaveMessageCenter(query);
+        Assert.Equal(("采购退货单NTL-J41审核", "MES_INV_ITEM_OUTS_A"), (message.Title, message.TableName));
+        Assert.StartsWith("taskname=CGTL&mesid=410001&optype=create&datajson={\"F_MES_ID\":\"410001\"", message.Data);
+        Assert.Contains("\"FSupplierId\":\"S410001\",\"FStockId\":\"W410001\",\"cgtlentry\":[{\"FmaterialId\":\"I-J41\",\"FuintId\":\"PCS\",\"Frealqty\":3,", message.Data);
+        Assert.Contains("\"FpoNo\":\"PO410001\",\"FrkNo\":\"RK410001\"", message.Data);
+
+        Assert.True(manager.SetNFlag(query));
+        Assert.True(manager.DeApproveBefore(query));
+    }
 }
