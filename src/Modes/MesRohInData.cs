@@ -224,5 +224,8 @@ namespace MES.Service.Modes
            [SugarColumn(ColumnName="PROMISE_DATE")]
            public string PromiseDate { get; set; }
 
+           [SugarColumn(ColumnName="CGB014")]
+           public string Cgb014 { get; set; }
+
     }
 }

@@ -1,5 +1,9 @@
+using Hosts;
+using MES.Service.Dto.service;
 using MES.Service.Modes;
 using MES.Service.service;
+using MES.Service.service.Warehouse;
+using MES.Service.util;
 using Xunit;
 
 namespace MES.Service.Tests;
@@ -22,5 +26,35 @@ public class ErpPushTests
         Assert.Equal("x=2", reset.Data);
         Assert.Equal("tester", reset.UpdateBy);
         Assert.DoesNotContain(manager.GetPushFailedPage(new MessageCenter()), m => m.Id == id);
+    }
+
+    [Fact]
+    public void J30_FailedReturnMessageIsRebuiltAndResentToTheErp()
+    {
+        using var erp = new ErpGateway(OutsideServicesTests.FreePort());
+        var url = AppsettingsUtility.Settings.ProductionErpUrl;
+        AppsettingsUtility.Settings.ProductionErpUrl = erp.Url + "/erp";
+        try
+        {
+            WarehouseOutTests.SeedReturnSlip(300001, "NTL-J30", "I-J30", 4);
+            TestDatabase.Seed(new MesInvItemOutCDetails { Id = 300001, ItemOutId = 300001, ItemNo = "I-J30", PbillNo = "PO300001", RkNo = "RK300001", Quantity = 4 });
+            var query = new WarehouseQuery { id = 300001, billNo = "NTL-J30", Type = "A", userName = "U30" };
+            var queued = new MesInvItemOutsManager().SaveMessageCenter(query);
+            queued.UpdateBy = "U30";
+
+            Assert.StartsWith("重推成功：", new GetErpParametersServer().Resend(queued));
+            var form = Assert.Single(erp.Received);
+            Assert.Equal(("CGTL", "300001", "create"), (form["taskname"], form["mesid"], form["optype"]));
+            var stored = new MessageCenterManager().GetById(queued.Id);
+            Assert.Equal(((short)1, (short)1), (stored.Result.Value, stored.DealWith.Value));
+            Assert.Equal("U30", stored.UpdateBy);
+
+            var transfer = new MessageCenter { Id = queued.Id + 100000, TableName = "MES_INV_ITEM_MOVES_A", PageName = "x?id=1", Seq = 1 };
+            Assert.Equal("无法识别TableName类型", Assert.Throws<Exception>(() => new GetErpParametersServer().Resend(transfer)).Message);
+        }
+        finally
+        {
+            AppsettingsUtility.Settings.ProductionErpUrl = url;
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace MES.Service.Tests;
 /// <summary>Outside services: Kingdee stock and PLM (J27, J96, J97), WMS pallets (J51), DingTalk approvals and staff (J59, J85, J95).</summary>
 public class OutsideServicesTests
 {
-    private static int FreePort()
+    internal static int FreePort()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();

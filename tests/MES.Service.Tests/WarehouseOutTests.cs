@@ -103,7 +103,7 @@ public class WarehouseOutTests
         Assert.Null(manager.GetSingle(r => r.Qtck == "QTCK-J38-1"));
     }
 
-    private static void SeedReturnSlip(decimal id, string slipNo, string itemNo, decimal quantity)
+    internal static void SeedReturnSlip(decimal id, string slipNo, string itemNo, decimal quantity)
     {
         TestDatabase.Seed(new MesItems { Id = id, ItemNo = itemNo, ItemName = "Item " + itemNo, ItemModel = "M-" + itemNo, ItemUnit = id.ToString(), Factory = "1000", Company = "1000" });
         TestDatabase.Seed(new MesUnit { Id = id, Fnumber = "PCS" });
@@ -153,5 +153,39 @@ public class WarehouseOutTests
 
         Assert.True(manager.SetNFlag(query));
         Assert.True(manager.DeApproveBefore(query));
+    }
+
+    [Fact]
+    public void J39_ReturnIsMadeFromReturnableReceiptLinesAndNumberedPerDay()
+    {
+        TestDatabase.Seed(new MesItems { Id = 390001, ItemNo = "I-J39", ItemName = "Capacitor", ItemModel = "C0603", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesSupplier { Id = 390001, SuppNo = "S-J39", SuppName = "Supplier 39" });
+        TestDatabase.Seed(new MesDepots { DepotId = 390001, DepotCode = "W39", DepotName = "Store W39", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesInvItemIns { Id = 390001, BillNo = "Q-J39", CbillNo = "L-J39", Factory = "1000", Company = "1000" });
+        TestDatabase.Seed(new MesInvItemInCDetails
+        {
+            Id = 390001, ItemInId = 390001, ItemBarcode = "B-J39", ItemNo = "I-J39", Quantity = 8, Remark = "采购入库", SuppNo = "S-J39",
+            WorkNo = "PO-J39", WorkLine = 1, BillNo = "Q-J39", CbillNo = "L-J39", CreateDate = new DateTime(2026, 11, 2), Factory = "1000", Company = "1000"
+        });
+        var manager = new MesInvItemOutsManager();
+
+        var material = Assert.Single(manager.SelectMaterials(new WarehouseQuery { SuppNo = "S-J39" }));
+        Assert.Equal(("PO-J39", "Capacitor", 8m, 8m, "2026-11-02"), (material.WorkNo, material.ItemName, material.SumQuantity, material.RefundableQuantity, material.CreateDate));
+
+        var billNo = manager.GetMaxItemOutNo();
+        Assert.Equal("NTL" + DateTime.Now.ToString("yyyyMMdd"), billNo.Substring(0, 11));
+        var saved = manager.SaveCombination(new OutItemDto
+        {
+            Form = new MesInvItemOuts { ItemOutNo = billNo, BillTypeId = 200, SuppNo = "S-J39", DepotCode = "W39", CreateBy = "U39" },
+            SaveItems = new List<MesInvItemOutItems> { new() { ItemNo = "I-J39", Quantity = 8, PbillNo = "PO-J39", WorkLine = 1, RkNo = "Q-J39" } }
+        });
+        var line = Assert.Single(saved.SelectItems);
+        Assert.Equal(("I-J39", 8m, "Capacitor"), (line.ItemNo, line.Quantity, line.ItemName));
+        Assert.Equal(((decimal?)203, 0m), (saved.Form.TransactionNo, saved.Form.Status.Value));
+
+        var page = Assert.Single(manager.GetPage(new WarehouseQuery { billNo = billNo, PageIndex = 1, Limit = 10 }));
+        Assert.Equal(("Store W39", "Supplier 39"), (page.DepotName, page.SuppName));
+        Assert.Equal(int.Parse(billNo.Substring(11)) + 1, int.Parse(manager.GetMaxItemOutNo().Substring(11)));
+        Assert.Empty(manager.SelectMaterials(new WarehouseQuery { SuppNo = "S-J39" }));
     }
 }
