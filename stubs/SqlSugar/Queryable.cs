@@ -56,20 +56,9 @@ namespace SqlSugar
 
         internal IEnumerable<T> Rows()
         {
-            IEnumerable<T> rows = _source().Where(r => _filters.All(f => f(r)));
-            if (_group != null) rows = rows.GroupBy(_group, new ValueComparer<object>()).Select(g => g.First());
+            var rows = Clauses.Group(_source().Where(r => _filters.All(f => f(r))), _group);
             if (_distinct) rows = rows.Distinct(new ValueComparer<T>());
-            if (_orders.Count > 0)
-            {
-                var (key, desc) = _orders[0];
-                var ordered = desc ? rows.OrderByDescending(key, KeyComparer.Instance) : rows.OrderBy(key, KeyComparer.Instance);
-                foreach (var (k, d) in _orders.Skip(1))
-                {
-                    ordered = d ? ordered.ThenByDescending(k, KeyComparer.Instance) : ordered.ThenBy(k, KeyComparer.Instance);
-                }
-                rows = ordered;
-            }
-            return rows;
+            return Clauses.Order(rows, _orders);
         }
 
         public ISugarQueryable<T> Where(Expression<Func<T, bool>> expression) => Filter(Lambda.Predicate(expression));
@@ -278,19 +267,7 @@ namespace SqlSugar
                     return matches;
                 }).ToList();
             }
-            rows = rows.Where(r => _filters.All(f => f(r)));
-            if (_group != null) rows = rows.GroupBy(_group, new ValueComparer<object>()).Select(g => g.First());
-            if (_orders.Count > 0)
-            {
-                var (key, desc) = _orders[0];
-                var ordered = desc ? rows.OrderByDescending(key, KeyComparer.Instance) : rows.OrderBy(key, KeyComparer.Instance);
-                foreach (var (k, d) in _orders.Skip(1))
-                {
-                    ordered = d ? ordered.ThenByDescending(k, KeyComparer.Instance) : ordered.ThenBy(k, KeyComparer.Instance);
-                }
-                rows = ordered;
-            }
-            return rows;
+            return Clauses.Order(Clauses.Group(rows.Where(r => _filters.All(f => f(r))), _group), _orders);
         }
 
         private static object[] Append(object[] row, object entity)
@@ -323,6 +300,26 @@ namespace SqlSugar
                 }
                 return result;
             }).ToList());
+        }
+    }
+
+    /// <summary>GROUP BY (one row per key, as the selects that follow read only grouped columns)
+    /// and ORDER BY, shared by both kinds of query.</summary>
+    internal static class Clauses
+    {
+        public static IEnumerable<TRow> Group<TRow>(IEnumerable<TRow> rows, Func<TRow, object> key) =>
+            key == null ? rows : rows.GroupBy(key, new ValueComparer<object>()).Select(g => g.First());
+
+        public static IEnumerable<TRow> Order<TRow>(IEnumerable<TRow> rows, List<(Func<TRow, object> Key, bool Desc)> orders)
+        {
+            if (orders.Count == 0) return rows;
+            var (key, desc) = orders[0];
+            var ordered = desc ? rows.OrderByDescending(key, KeyComparer.Instance) : rows.OrderBy(key, KeyComparer.Instance);
+            foreach (var (k, d) in orders.Skip(1))
+            {
+                ordered = d ? ordered.ThenByDescending(k, KeyComparer.Instance) : ordered.ThenBy(k, KeyComparer.Instance);
+            }
+            return ordered;
         }
     }
 }
