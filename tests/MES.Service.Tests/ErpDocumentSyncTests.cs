@@ -4,6 +4,7 @@ using MES.Service.Dto.webApi.FbsDb;
 using MES.Service.service;
 using MES.Service.service.BasicData;
 using MES.Service.service.FBSDB;
+using MES.Service.service.includeType;
 using Xunit;
 using WorkOrderManager = MES.Service.service.BasicData.ProductionOrderManager;
 
@@ -273,5 +274,14 @@ public class ErpDocumentSyncTests
         Assert.True(new WorkOrderManager().Save(order));
         var stored = new WorkOrderManager().GetSingle(o => o.ErpId == "230002");
         Assert.Equal(("PO-J23", 3L, "S23"), (stored.PurchaseOrderNo, stored.PurchaseOrderEntrySeq.Value, stored.SUPPLIER));
+    }
+
+    [Fact]
+    public void J24_ProductionPlanSyncAnswersNothingAndStoresNothing()
+    {
+        var manager = new ProdPlanManager();
+        Assert.Null(manager.Save(new ErpProdPlan()));
+        Assert.Null(manager.Save("{}"));
+        Assert.Empty(manager.GetList());
     }
 }
