@@ -25,12 +25,10 @@ namespace SqlSugar
 
         public SqlSugarClient(ConnectionConfig config)
         {
-            CurrentConnectionConfig = config;
             Db = SugarDb.For(config.ConnectionString);
             Ado = new AdoProvider(this);
         }
 
-        public ConnectionConfig CurrentConnectionConfig { get; }
         public IAdo Ado { get; }
         public AopProvider Aop { get; } = new AopProvider();
         public IContextMethods Utilities { get; } = new ContextMethods();
