@@ -96,6 +96,10 @@ namespace MES.Service.service
         private bool UpdateData(SqlSugarScope db, MesReturnware mesReturnware, List<MesReturnwareDetails> mesReturnwareDetails)
         {
             bool a, c;
+            // The notice's stored lines, read before they are deleted, for recomputing the orders.
+            var deletedReturnDetails = db.Queryable<MesReturnwareDetails>()
+                .Where(it => it.ReturnNo == mesReturnware.ReturnNo && it.ReturnType == mesReturnware.ReturnType)
+                .ToList();
             // Type 3 only deletes the header and the lines for this key and inserts nothing. Both
             // deletes must remove at least one row, or the exception rolls back the transaction.
             a = db.Deleteable<MesReturnware>()
@@ -111,12 +115,15 @@ namespace MES.Service.service
                 .Any(p => p.ReturnwareNo == it.ReturnNo
                           && p.ReturnwareType == it.ReturnType)).ExecuteCommand() > 0;
             
-            // Inspection orders are generated with the same lines that were just deleted. Any
-            // failure inside is swallowed.
+            // As Delete(YFDelete) ends: the notice's inspection orders go, then the orders are
+            // recomputed without its lines. Any failure inside is swallowed.
             if (a && c)
             {
-                // 生成检验单主表和明细
-                GenerateInspectionOrder(db, mesReturnware, mesReturnwareDetails);
+                DeleteInspectionOrder(db, mesReturnware.ReturnType, mesReturnware.ReturnNo);
+                if (deletedReturnDetails.Any())
+                {
+                    UpdateSalesOrderOverStatusAfterDelete(db, deletedReturnDetails);
+                }
                 return true;
             }
             else

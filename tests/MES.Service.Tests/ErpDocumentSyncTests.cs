@@ -25,21 +25,20 @@ public class ErpDocumentSyncTests
         var orders = new SalesOrderManager();
         var lines = new SalesOrderDetailManager();
 
-        Assert.True(orders.Save(SalesOrder("2", "0", "140001", "XS-J14", "first", ("0", "140001", "M1"), ("0", "140001", "M2"))));
+        Assert.True(orders.Save(SalesOrder("2", "0", "140001", "XS-J14", "first", ("0", "140011", "M1"), ("0", "140012", "M2"))));
         var stored = orders.GetSingle(o => o.BillNo == "XS-J14");
         Assert.Equal(new DateTime(2026, 12, 1, 8, 30, 0), stored.FDate);
         Assert.Equal(2, lines.GetList(l => l.EHid == 140001).Count);
 
         var id = stored.Id.ToString();
-        Assert.True(orders.Save(SalesOrder("4", id, "140001", "XS-J14", "replaced", ("0", id, "M3"))));
+        Assert.True(orders.Save(SalesOrder("4", id, "140001", "XS-J14", "replaced", ("0", "140013", "M3"))));
         Assert.Equal("replaced", orders.GetSingle(o => o.BillNo == "XS-J14").Note);
-        Assert.True(orders.Save(SalesOrder("4", id, "140001", "XS-J14", "replaced", ("0", id, "M4"))));
-        var replaced = lines.GetList(l => l.ErpId == stored.Id);
-        Assert.Equal("M4", Assert.Single(replaced).MaterialIDd);
+        var replaced = Assert.Single(lines.GetList(l => l.EHid == 140001));
+        Assert.Equal("M3", replaced.MaterialIDd);
 
-        Assert.True(orders.Save(SalesOrder("3", id, "140001", "XS-J14", "", (replaced[0].Id.ToString(), id, "M4"))));
+        Assert.True(orders.Save(SalesOrder("3", id, "140001", "XS-J14", "", (replaced.Id.ToString(), "140013", "M3"))));
         Assert.Null(orders.GetSingle(o => o.BillNo == "XS-J14"));
-        Assert.Empty(lines.GetList(l => l.ErpId == stored.Id));
+        Assert.Empty(lines.GetList(l => l.EHid == 140001));
     }
 
     [Fact]
@@ -111,22 +110,28 @@ public class ErpDocumentSyncTests
     }
 
     [Fact]
-    public void J18_ShipmentNoticeIsStoredWithItsLines()
+    public void J18_ShipmentNoticeIsStoredReplacedAndDeleted()
     {
-        var shipment = new ErpShipment
+        var notices = new ShipmentNoticeManager();
+        var lines = new ShipmentDetailManager();
+        ErpShipment Shipment(string type, params (string ErpId, string Qty)[] items) => new()
         {
-            ShipmentNotice = new ErpShipmentNotice { ERPId = "180001", FBillNo = "FY-J18", FCreateDate = "2026-12-03 10:00:00", Type = "2" },
-            ShipmentDetails = new List<ErpShipmentDetail>
-            {
-                new() { ErpId = "180011", ErpHeadId = "180001", FMaterialID = "M18", FQty = "6", FPrice = "1.5", FAmount = "9", F_UNW_Text_xsddh = "XS-J18" }
-            }
+            ShipmentNotice = new ErpShipmentNotice { ERPId = "180001", FBillNo = "FY-J18", FCreateDate = "2026-12-03 10:00:00", Type = type },
+            ShipmentDetails = items.Select(l => new ErpShipmentDetail { ErpId = l.ErpId, ErpHeadId = "180001", FMaterialID = "M18", FQty = l.Qty, FPrice = "1.5", FAmount = "9", F_UNW_Text_xsddh = "XS-J18" }).ToList()
         };
 
-        Assert.True(new ShipmentNoticeManager().Save(shipment));
-        var notice = new ShipmentNoticeManager().GetSingle(n => n.DocId == "FY-J18");
-        Assert.Equal(("180001", new DateTime(2026, 12, 3, 10, 0, 0)), (notice.ErpId, notice.CreateDate.Value));
-        var line = Assert.Single(new ShipmentDetailManager().GetList(d => d.ErpHeadId == "180001"));
-        Assert.Equal(("XS-J18", 6d), (line.OrderNo, line.Quantity.Value));
+        Assert.True(notices.Save(Shipment("2", ("180011", "6"), ("180012", "2"))));
+        Assert.Equal(2, lines.GetList(d => d.ErpHeadId == "180001").Count);
+        Assert.True(notices.Save(Shipment("4", ("180013", "7"))));
+        var notice = Assert.Single(notices.GetList(n => n.ErpId == "180001"));
+        Assert.Equal(("FY-J18", new DateTime(2026, 12, 3, 10, 0, 0)), (notice.DocId, notice.CreateDate.Value));
+        var line = Assert.Single(lines.GetList(d => d.ErpHeadId == "180001"));
+        Assert.Equal(("XS-J18", 7d), (line.OrderNo, line.Quantity.Value));
+
+        Assert.Throws<NotImplementedException>(() => notices.Save(Shipment("7", ("180013", "7"))));
+        Assert.True(notices.Save(Shipment("3", ("180013", "7"))));
+        Assert.Empty(notices.GetList(n => n.ErpId == "180001"));
+        Assert.Empty(lines.GetList(d => d.ErpHeadId == "180001"));
     }
 
     [Fact]
@@ -238,22 +243,28 @@ public class ErpDocumentSyncTests
         var manager = new MesReturnwareManager();
         decimal? Over() => new MesSalesOrderManager().GetSingle(o => o.OrderId == "XS-J20").Over;
         List<QsQaItemThj> Sheets() => TestDatabase.Db.Queryable<QsQaItemThj>().Where(s => s.BillNo == "TH01-TH-J20").ToList();
-        var notice = new ErpReturn
+        ErpReturn Notice(string type) => new()
         {
-            ErpReturnWares = new ErpReturnWare { Type = "2", ReturnType = "TH01", ReturnNo = "TH-J20", CustNo = "C20" },
+            ErpReturnWares = new ErpReturnWare { Type = type, ReturnType = "TH01", ReturnNo = "TH-J20", CustNo = "C20" },
             ErpReturnWareDetailss = new List<ErpReturnWareDetails>
             {
                 new() { ReturnType = "TH01", ReturnNo = "TH-J20", ItemNo = "M20", Quantity = 2, OrderType = "XSDD01", OrderNo = "XS-J20", OrderNumber = "1" }
             }
         };
 
-        Assert.True(manager.Save(notice));
+        Assert.True(manager.Save(Notice("2")));
         Assert.Equal(2m, Assert.Single(new MesReturnwareDetailsManager().GetList(d => d.ReturnNo == "TH-J20")).Quantity);
         var sheet = Assert.Single(Sheets());
         Assert.Equal(("M20", 2m), (sheet.ItemNo, sheet.Sl.Value));
         Assert.StartsWith("THJ", sheet.ReleaseNo);
         Assert.Equal(1m, Over());
 
+        Assert.True(manager.Save(Notice("3")));
+        Assert.Empty(Sheets());
+        Assert.Equal(0m, Over());
+
+        Assert.True(manager.Save(Notice("2")));
+        Assert.Equal(1m, Over());
         Assert.True(manager.Delete(new YFDelete { FBillNo = "TH-J20", FBillTypeID = "TH01" }));
         Assert.Empty(Sheets());
         Assert.Equal(0m, Over());

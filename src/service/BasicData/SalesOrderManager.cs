@@ -124,9 +124,8 @@ public class SalesOrderManager : Repository<SalesOrder>
 
         bool flag2;
         // Old lines are cleared only when the message carries lines. With an empty list the stored
-        // lines remain and no new lines are written. The filter compares the line's ErpId with the
-        // order's Id.
-        if (salesOrderDetails.Count > 0) db.Deleteable<SalesOrderDetail>().Where(s => s.ErpId == salesOrder.Id).ExecuteCommand();
+        // lines remain and no new lines are written. The lines are found by the order's ERP id.
+        if (salesOrderDetails.Count > 0) db.Deleteable<SalesOrderDetail>().Where(s => s.EHid == salesOrder.ErpId).ExecuteCommand();
 
         var flag1 = Insert(salesOrder);
         // The lines are written through a separate manager, which is not passed db, while the

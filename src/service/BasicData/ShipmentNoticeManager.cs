@@ -11,17 +11,24 @@ namespace MES.Service.service.BasicData
     {
         private readonly ShipmentDetailManager shipmentDetailManager = new ShipmentDetailManager();
         /// <summary>
-        /// Stores the notice through this repository and its lines through shipmentDetailManager
-        /// in one transaction, as the sibling sync managers do; a failed insert throws and undoes
-        /// both.
+        /// In one transaction, as the sibling sync managers do: the stored notice (by ErpId) and its
+        /// lines (by ErpHeadId) are removed; type 3 stops there, types 2 and 4 insert the notice
+        /// and its lines, any other type throws. A failed insert throws and undoes all of it.
         /// </summary>
         public bool Save(ErpShipment shipment)
         {
             var shipmentNotice = GetShipmentNotice(shipment.ShipmentNotice);
             var shipmentDetails = GetShipmentDetails(shipment.ShipmentDetails);
+            var type = shipment.ShipmentNotice.Type;
 
             return UseTransaction(db =>
             {
+                if (type != "2" && type != "3" && type != "4")
+                    throw new NotImplementedException("type没有" + type + "这个类型");
+                db.Deleteable<ShipmentNotice>().Where(it => it.ErpId == shipmentNotice.ErpId).ExecuteCommand();
+                db.Deleteable<ShipmentDetail>().Where(it => it.ErpHeadId == shipmentNotice.ErpId).ExecuteCommand();
+                if (type == "3")
+                    return 1;
                 if (Insert(shipmentNotice) && shipmentDetailManager.InsertRange(shipmentDetails))
                     return 1;
                 throw new NotImplementedException("插入失败");
