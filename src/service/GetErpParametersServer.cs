@@ -65,18 +65,8 @@ namespace MES.Service.service
                     messageCenter.UpdateBy = userName;
                     messageCenter.UpdateDate = updateDate;
                     messageCenters.Add(messageCenter);
-                    //生产订单(调用API之后，跳转主控台，需要数据作为转换依据)
-                    var mes = data[0];
-                    var datajson = new JObject
-                    {
-                        new JProperty("id", query.id),
-                        new JProperty("billNo", query.billNo),
-                        new JProperty("userName", query.userName),
-                    };
-                    mes.Data = datajson.ToString();
-                    mes.UpdateBy = userName;
-                    mes.UpdateDate = updateDate;
-                    messageCenters.Add(mes);
+                    //数据复制
+                    PostRequest(data, query, messageCenters, updateDate);
                     break;
                 case "MES_INV_ITEM_OUTS_A":
                 case "MES_INV_ITEM_OUTS_B":

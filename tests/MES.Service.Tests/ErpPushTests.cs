@@ -1,4 +1,5 @@
 using Hosts;
+using Newtonsoft.Json.Linq;
 using MES.Service.Dto.service;
 using MES.Service.Modes;
 using MES.Service.service;
@@ -36,15 +37,20 @@ public class ErpPushTests
         AppsettingsUtility.Settings.ProductionErpUrl = erp.Url + "/erp";
         try
         {
-            WarehouseOutTests.SeedReturnSlip(300001, "NTL-J30", "I-J30", 4);
-            TestDatabase.Seed(new MesInvItemOutCDetails { Id = 300001, ItemOutId = 300001, ItemNo = "I-J30", PbillNo = "PO300001", RkNo = "RK300001", Quantity = 4 });
-            var query = new WarehouseQuery { id = 300001, billNo = "NTL-J30", Type = "A", userName = "U30" };
-            var queued = new MesInvItemOutsManager().SaveMessageCenter(query);
+            WarehouseInTests.SeedReceipt(300001, "CGRK-J30", true);
+            TestDatabase.Seed(new MesInvItemInCItems
+            {
+                Id = 300004, ItemInId = 300001, BillNo = "CGRK-J30", ItemNo = "MCGRK-J30", Factory = "1000", Company = "1000",
+                WorkNo = "POCGRK-J30", EbelnLineNo = 1, CbillNo = "ARNCGRK-J30", DepotCode = "W30", Quantity = 3
+            });
+            var query = new WarehouseQuery { id = 300001, billNo = "CGRK-J30", Type = "A", userName = "U30" };
+            var queued = new MesInvItemInCDetailsManager().SaveMessageCenter(query);
             queued.UpdateBy = "U30";
 
             Assert.StartsWith("重推成功：", new GetErpParametersServer().Resend(queued));
             var form = Assert.Single(erp.Received);
-            Assert.Equal(("CGTL", "300001", "create"), (form["taskname"], form["mesid"], form["optype"]));
+            Assert.Equal(("CGRK", "300001", "create"), (form["taskname"], form["mesid"], form["optype"]));
+            Assert.Equal(2, JObject.Parse(form["datajson"])["cgrkentry"].Count());
             var stored = new MessageCenterManager().GetById(queued.Id);
             Assert.Equal(((short)1, (short)1), (stored.Result.Value, stored.DealWith.Value));
             Assert.Equal("U30", stored.UpdateBy);

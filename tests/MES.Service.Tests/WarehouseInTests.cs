@@ -33,7 +33,7 @@ public class WarehouseInTests
         Assert.Contains(manager.GetSuppliers(), s => s.SuppNo == "S31" && s.SuppName == "Supplier 31");
     }
 
-    private static void SeedReceipt(decimal id, string billNo, bool withLine)
+    internal static void SeedReceipt(decimal id, string billNo, bool withLine)
     {
         TestDatabase.Seed(new MesInvItemIns { Id = id, BillNo = billNo, Status = 0, Factory = "1000", Company = "1000" });
         if (!withLine) return;
