@@ -133,18 +133,21 @@ public class WarehouseInTests
     public void J34_OpeningLabelIsReceivedOnANumberedReceipt()
     {
         SeedStore(340001, "W34", "S34-A", "I-J34");
-        TestDatabase.Seed(Label("B-J34-1", "I-J34", 5, 0), Label("B-J34-2", "I-J34", 1, 1));
+        TestDatabase.Seed(new MesBarcodeType { Id = 340001, TypeCode = 108, JvmSerialDigit = 4 });
+        TestDatabase.Seed(Label("B-J34-2", "I-J34", 1, 1));
         TestDatabase.BillCode("QCRK", "QC");
+        var labels = new OrganizeService().GetBarcodeQcok(new WarehouseQuery { ItemNo = "I-J34", ItemName = "Item I-J34", ItemModel = "M4", ItemNum = "5", Printnumn = "3", OrgName = "Org", OrgOwner = "Owner", userName = "U34" })
+            .Select(p => p.Strp1).ToList();
         var server = new OpeningReceiptServer();
         MesInvItemBarcodes Scan(string barcode) => server.ScanInBarcodeQC(new WarehouseQuery { userName = "U34", sectionCode = "S34-A", barcode = barcode });
 
-        Assert.Equal(5m, Scan("B-J34-1").Quantity);
-        var form = server.GetForm(new WarehouseQuery { barcode = "B-J34-1" });
+        Assert.All(labels, label => Assert.Equal(5m, Scan(label).Quantity));
+        var form = server.GetForm(new WarehouseQuery { barcode = labels[0] });
         Assert.Equal(("QC" + DateTime.Now.ToString("yyMMdd") + "0001", "W34"), (form.ItemIns.BillNo, form.ItemIns.DepotsCode));
-        Assert.Equal("S34-A", Assert.Single(form.InvItemInCDetails).DepotSectionCode);
+        Assert.Equal(3, form.InvItemInCDetails.Count(d => d.DepotSectionCode == "S34-A"));
         Assert.Equal(5m, Assert.Single(form.ItemStocks).Quantity);
 
-        Assert.Equal("条码重复扫描，请核对！", Assert.Throws<Exception>(() => Scan("B-J34-1")).Message);
+        Assert.Equal("条码重复扫描，请核对！", Assert.Throws<Exception>(() => Scan(labels[0])).Message);
         Assert.Equal("条码不是期初条码，无法用期初入库！", Assert.Throws<Exception>(() => Scan("B-J34-2")).Message);
     }
 

@@ -208,6 +208,8 @@ namespace MES.Service.service.Warehouse
                 Company = Company,
                 UrgentFlag = barcodeInfo.UrgentFlag,
                 CbillNo = barcodeInfo.BillNo,
+                Status = 0,
+                Sapstatus = 0,
                 Fstatus = 0 //0待确认 1已确认
             }).ExecuteReturnIdentity();
             return itemInId;

@@ -278,6 +278,7 @@ namespace MES.Service.service.Warehouse
                             LotDate = DateTime.Now.ToString("yyyy-MM-dd"),
 
                             Memo="初始库存",
+                            ComeFlg = 0,
 
                             OrgName =query.OrgName,
 
