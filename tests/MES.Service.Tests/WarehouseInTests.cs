@@ -224,5 +224,11 @@ public class WarehouseInTests
         Assert.Equal(("Supplier 37", true), (header.Dka006, header.Dka001.StartsWith("TL")));
         Assert.Equal(20m, TestDatabase.Db.Queryable<Purdkb>().First(l => l.Dkb001 == header.Dka001).Dkb006);
         Assert.Equal(1m, TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(q => q.Id == 370001).Modify1Flag);
+
+        TestDatabase.Seed(new MesInvItemArnDetail { Id = 370002, Mid = 370002, ItemNo = "I-J37", Quantity = 5 });
+        var unknown = new Material { Mid = 370002, FmaterialId = "I-J37", FmesEntryId = 370099, UserName = "U37" };
+        Assert.Equal("推送失败，Mes方面出现问题", Assert.Throws<NotImplementedException>(() => manager.SetMaterial(unknown)).Message);
+        var line = manager.GetById(370002m);
+        Assert.Equal((null, null, null), (line.CheckRes, line.CheckStates, line.Ischeck));
     }
 }

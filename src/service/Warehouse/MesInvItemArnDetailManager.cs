@@ -81,9 +81,8 @@ public class MesInvItemArnDetailManager : Repository<MesInvItemArnDetail>
                 .ExecuteCommand();
             var qaItemsDetect01 =
                 db.Queryable<MesQaItemsDetect01>().Where(a => a.Id == material.FmesEntryId).Single();
-            // Returning 0 here keeps the total under 4, so SetMaterial throws. Detail rows already
-            // updated in this transaction are part of that failed run.
-            if (qaItemsDetect01 == null) return 0;
+            // Throwing here rolls back the detail rows already updated in this transaction.
+            if (qaItemsDetect01 == null) throw new NotImplementedException("推送失败，Mes方面出现问题");
             var suppName = db.Queryable<MesSupplier>().Where(b => b.SuppNo == qaItemsDetect01.SuppNo)
                 .Select(b => b.SuppName)
                 .First();
