@@ -369,5 +369,11 @@ public class BasicDataSyncTests
         Assert.True(manager.Save(Project("4", "renamed", "9200")));
         var kept = Assert.Single(manager.GetList(p => p.ProjectCode == "PRJ-J09"));
         Assert.Equal((ids[1], "renamed"), (kept.Id, kept.ProjectName));
+
+        Assert.True(manager.Save(Project("3", "renamed", "9200")));
+        Assert.Empty(manager.GetList(p => p.ProjectCode == "PRJ-J09"));
+        var never = Project("3", "never stored", "9300");
+        never.ID = "90009";
+        Assert.Equal("操作失败", Assert.Throws<NotImplementedException>(() => manager.Save(never)).Message);
     }
 }

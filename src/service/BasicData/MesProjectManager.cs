@@ -99,7 +99,7 @@ namespace MES.Service.service.BasicData
             int result = Db.Deleteable<MesProject>()
                 .In(idsFromU9)
                 .ExecuteCommand();
-            return true;
+            return result > 0;
             
         }
 
