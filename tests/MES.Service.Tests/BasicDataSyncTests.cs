@@ -82,6 +82,9 @@ public class BasicDataSyncTests
 
         Assert.True(manager.SaveList(new List<ErpOrgDamand> { Demand("110001", "C"), Demand("110002", "C") }));
         Assert.Equal(12.5m, manager.GetById(110001m).Ffirmqty);
+        Assert.True(manager.Save(Demand("110001", "")));
+        var disabled = manager.GetById(110001m);
+        Assert.Equal(("B", "C"), (disabled.Fforbidstatus, disabled.Type));
 
         Assert.True(manager.SaveList(new List<ErpOrgDamand> { Demand("110001", "1"), Demand("110002", "D") }));
         Assert.Equal("B", manager.GetById(110001m).Fforbidstatus);

@@ -138,7 +138,7 @@ namespace MES.Service.service.BasicData
         {
             var result = db
             .Updateable<MesInvOrgdamand>()
-            .SetColumns(s => s.Type == status)
+            .SetColumns(s => s.Fforbidstatus == status)
             .Where(s => s.Id.ToString() == itemId)
             .ExecuteCommand();
 
