@@ -364,6 +364,7 @@ public class QualityTests
 
         var (open, total) = manager.GetPage(new XJPageResult { id = "620001", result = "未完成", PageIndex = 1, Limit = 10 });
         Assert.Equal(("Power bank", "PB-10", 1), (Assert.Single(open).ItemName, open[0].ItemModel, total));
+        Assert.Equal((620001m, "OQC-J62"), (open[0].Id, open[0].ReleaseNo));
         Assert.Empty(manager.GetPage(new XJPageResult { id = "620001", result = "完成", PageIndex = 1, Limit = 10 }).Item1);
 
         Assert.Equal("Label", Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J62" })).FcheckItem);

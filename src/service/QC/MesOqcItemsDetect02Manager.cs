@@ -43,7 +43,7 @@ namespace MES.Service.service.QC
             {
                 ItemNo = b.ItemNo, ItemName = b.ItemName, ItemModel = b.ItemModel, CreateUser = c.Fname, FcheckUser = d.Fname,
                 DepotName = e.DepotName
-            });
+            }, true);
             // totalCount is filled through the ref parameter by ToPageList, so it is read only
             // after the call.
             return (query.ToPageList(queryObj.PageIndex, queryObj.Limit, ref totalCount), totalCount);
