@@ -103,12 +103,14 @@ namespace SqlSugar
                 || t == typeof(byte[]) || t == typeof(Guid);
         }
 
-        /// <summary>A .NET value as SQLite stores it: dates as text, decimals as integers or reals.</summary>
+        /// <summary>A .NET value as SQLite stores it: dates as text, decimals as integers or reals,
+        /// and an empty string as NULL, as Oracle stores it.</summary>
         public static object ToDb(object v)
         {
             switch (v)
             {
                 case null: return DBNull.Value;
+                case string { Length: 0 }: return DBNull.Value;
                 case DBNull: return v;
                 case DateTime d: return d.ToString(DateFormat, CultureInfo.InvariantCulture);
                 case decimal m: return m == decimal.Truncate(m) && m >= long.MinValue && m <= long.MaxValue ? (object)(long)m : (double)m;

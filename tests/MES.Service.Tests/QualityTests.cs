@@ -351,6 +351,14 @@ public class QualityTests
         var order = TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(h => h.ReleaseNo == "IQC-J57");
         Assert.Equal(("不合格", "lot held"), (order.FcheckResu, order.Remarks));
         Assert.Equal("burr on edge", Assert.Single(service.GetItems("IQC-J57", 570001)).Remarks);
+
+        TestDatabase.Seed(new MesQaItemsDetect01 { Id = 570002, ReleaseNo = "IQC-J57-2" });
+        TestDatabase.Seed(new MesQaItemsDetectDetail5 { Id = 570002, ReleaseNo = "IQC-J57-2", FcheckItem = "Size", CheckQyt = 3, FreQty = 2 });
+        service.SetQSItemDetail(new MesQaItemsDetectDetail12 { MainId = 570002, ReleaseNo = "IQC-J57-2", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U57", count = 2 });
+        service.SetQSItemDetail(new MesQaItemsDetectDetail12 { MainId = 570002, ReleaseNo = "IQC-J57-2", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U57", count = 1 });
+        var open = service.getXjDetail02ById(570002).ItemXj01;
+        Assert.Equal((null, 3m), (open.FcheckResu, open.FenterQty.Value));
+        Assert.Null(TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(h => h.ReleaseNo == "IQC-J57-2").FcheckResu);
     }
 
     [Fact]
@@ -560,6 +568,13 @@ public class QualityTests
         var item = Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J65" }));
         Assert.Equal(("不合格", 2m, 1m), (item.FcheckResu, item.FenterQty.Value, item.FngQty.Value));
         Assert.Equal("不合格", TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650101).FcheckResu);
+
+        TestDatabase.Seed(new MesOqcItemsDetect02 { Id = 650102, ReleaseNo = "OQC-J65-2" });
+        TestDatabase.Seed(new MesOqcItemsDetectDetail5 { Id = 650102, ReleaseNo = "OQC-J65-2", FcheckItem = "Scratch", CheckQyt = 3, FreQty = 2 });
+        manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650102, ReleaseNo = "OQC-J65-2", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U65", count = 2 });
+        manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650102, ReleaseNo = "OQC-J65-2", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U65", count = 1 });
+        Assert.Null(Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J65-2" })).FcheckResu);
+        Assert.Null(TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650102).FcheckResu);
     }
 
     [Fact]
