@@ -41,9 +41,9 @@ namespace ConsoleApp1
             // between calls.
             get {
                 //用户登录认证;
-                string loginRequestJson = @"{""ap1"":{ ""AcctID"":""YOUR_ACCT_ID"",""Username"":""Administrator"",""Password"":""YOUR_PASSWORD"",""Lcid"":2052,""AuthenticateType"":1,""PasswordIsEncrypted"":""false"",""ClientInfo"":{""ClientType"":8}}";
-                // GetResponse returns null when the request throws a WebException, so a failed
-                // login surfaces here as a NullReferenceException rather than the server's error.
+                string loginRequestJson = @"{""ap1"":{ ""AcctID"":""YOUR_ACCT_ID"",""Username"":""Administrator"",""Password"":""YOUR_PASSWORD"",""Lcid"":2052,""AuthenticateType"":1,""PasswordIsEncrypted"":""false"",""ClientInfo"":{""ClientType"":8}}}";
+                // GetResponse rethrows the WebException when the request fails, so a failed
+                // login surfaces here with the server's error.
                 string loginResponseJson = new StreamReader(GetResponse($"{_cloudUrl}/Kingdee.BOS.ServiceFacade.ServicesStub.User.UserService.ValidateLoginInfo.common.kdsvc", loginRequestJson, new Dictionary<string, string>()).GetResponseStream(), Encoding.UTF8).ReadToEnd();
                 JObject jObjectKingdeeResponse = JObject.Parse(loginResponseJson);
                 // The user token is read but discarded; only the session id below goes into the
@@ -162,10 +162,11 @@ namespace ConsoleApp1
             }
             catch (WebException err)
             {
-                // The status description is read and discarded; the caller receives null in every
-                // error case.
+                // The status description is read and discarded; the exception is passed on to the
+                // caller in every error case.
                 if (err.Response != null)
                     _ = ((HttpWebResponse)err.Response).StatusDescription;
+                throw;
             }
             return response;
         }
@@ -180,7 +181,7 @@ namespace ConsoleApp1
         /// <returns></returns>
         private Stream PostDataViaHttpWebRequest(string url, string bodyJson, Dictionary<string, string> header, bool isGetContent)
         {
-            // Throws NullReferenceException when GetResponse returned null; the caller owns and
+            // Throws the WebException from GetResponse when the request fails; the caller owns and
             // must dispose the returned stream.
             return GetResponse(url, bodyJson, header).GetResponseStream();
         }
