@@ -19,7 +19,7 @@ namespace MES.Service.DB
         public SqlSugarClient Db;
 
         /// <summary>
-        /// Builds a SQL Server client. IsAutoCloseConnection closes the connection after each call.
+        /// Builds an Oracle client. IsAutoCloseConnection closes the connection after each call.
         /// InitKeyType.Attribute takes keys from attributes.
         /// </summary>
         public DbContext()
@@ -27,7 +27,7 @@ namespace MES.Service.DB
             Db = new SqlSugarClient(new ConnectionConfig()
             {
                 ConnectionString = connectionString,
-                DbType = DbType.SqlServer,
+                DbType = DbType.Oracle,
                 IsAutoCloseConnection = true,
                 InitKeyType = InitKeyType.Attribute
             });
