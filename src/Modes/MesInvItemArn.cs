@@ -116,8 +116,8 @@ namespace MES.Service.Modes
        public string Factory { get; set; }
        [SugarColumn(ColumnName = "SAPSTATUS")]
        public short? Sapstatus { get; set; }
-       [SugarColumn(ColumnName = "INS_DATE")]
-       public DateTime? Insdate { get; set; }
+       [SugarColumn(IsIgnore = true)]
+       public DateTime? Insdate { get => InsDate; set => InsDate = value; }
        [SugarColumn(ColumnName = "ISCHECK")]
        public decimal? Ischeck { get; set; }
        [SugarColumn(ColumnName = "INSBY")]

@@ -33,7 +33,7 @@ namespace MES.Service.service.Warehouse
                              FType = a.FType,
                              Fstatus = a.Fstatus,
                              Remark = a.Remark,
-                             Insdate = a.Insdate,
+                             InsDate = a.InsDate,
                              CheckDate = a.CheckDate,
                              DepotsCode = a.DepotsCode,
                              Id = a.Id,
