@@ -495,7 +495,6 @@ namespace MES.Service.Modes
         /// </summary>
         [Column("GID" )]
         [SugarColumn(ColumnName="GID")]
-        [StringLength(100, ErrorMessage="GID100")]
         public decimal? Gid { get; set; }
     }
 }
