@@ -28,7 +28,6 @@ namespace MES.Service.Modes
 		/// Sid has no [Column] attribute, so only SqlSugar maps it to SID. Annotation-based mappers
 		/// fall back to the property name.
 		/// </summary>
-		[StringLength(20,ErrorMessage = "Sid长度不能超出20")]
         [SugarColumn( ColumnName="SID" )]
         public decimal Sid { get; set; }
 
