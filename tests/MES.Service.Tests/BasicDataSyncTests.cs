@@ -292,13 +292,15 @@ public class BasicDataSyncTests
     }
 
     [Fact]
-    public void J08_EmployeeWithoutOperatorTypesIsRefusedAndKeepsItsRows()
+    public void J08_EmployeeWithoutOperatorTypesIsStoredAndDeleted()
     {
         var manager = new EmployeeInfoManager();
         Assert.True(manager.Save(Employee("108002", "2", "WHY")));
-        Assert.Throws<NotImplementedException>(() => manager.Save(Employee("108002", "4")));
+        Assert.True(manager.Save(Employee("108002", "4")));
         Assert.NotNull(manager.GetById(108002m));
-        Assert.Single(EmployeeItems(108002));
+        Assert.Empty(EmployeeItems(108002));
+        Assert.True(manager.Save(Employee("108002", "3")));
+        Assert.Null(manager.GetById(108002m));
     }
 
     private static ErpProductionNotice Notice(string id, string type, string model) => new()

@@ -57,18 +57,16 @@ namespace MES.Service.service.BasicData
 
             var result = db.Insertable<EmployeeInfo>(entityEmployeeInfo).ExecuteCommand();
             var result2 = db.Insertable<EmployeeItem>(entityEmployeeItems).PageSize(1).IgnoreColumnsNull(true).ExecuteCommand();
-            // An employee with no operator types inserts zero items and so reports failure,
-            // rolling back the whole save.
-            return result > 0 && result2 > 0;
+            // An employee with no operator types inserts zero items, which is still a success.
+            return result > 0 && (entityEmployeeItems.Count == 0 || result2 > 0);
         }
 
         private bool DeleteEmp(SqlSugarScope db, EmployeeInfo entityEmployeeInfo, List<EmployeeItem> entityEmployeeItems)
         {
             var result = db.Deleteable<EmployeeInfo>().Where(s => s.Id == entityEmployeeInfo.Id).ExecuteCommand();
-            var result2 = db.Deleteable<EmployeeItem>().Where(a => a.Eid == entityEmployeeInfo.Id).ExecuteCommand();
-            // Delete counts as failed when the employee has no item rows, even if the header row
-            // was removed.
-            return result2 > 0 && result > 0;
+            db.Deleteable<EmployeeItem>().Where(a => a.Eid == entityEmployeeInfo.Id).ExecuteCommand();
+            // An employee with no item rows is still deleted.
+            return result > 0;
         }
 
         private (
