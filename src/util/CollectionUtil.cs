@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -27,6 +28,22 @@ namespace MES.Service.util
         {
             // Any() on an array is equivalent to Length > 0 here.
             return (array == null || !array.Any());
+        }
+
+        /// <summary>
+        /// 相邻且键相同的元素分为一组，各组按原顺序排列
+        /// </summary>
+        public static List<KeyValuePair<TKey, List<T>>> GroupConsecutive<T, TKey>(IEnumerable<T> source, Func<T, TKey> keySelector)
+        {
+            var groups = new List<KeyValuePair<TKey, List<T>>>();
+            foreach (var item in source)
+            {
+                var key = keySelector(item);
+                if (groups.Count == 0 || !Equals(groups[^1].Key, key))
+                    groups.Add(new KeyValuePair<TKey, List<T>>(key, new List<T>()));
+                groups[^1].Value.Add(item);
+            }
+            return groups;
         }
     }
 }

@@ -1,6 +1,7 @@
 using MES.Service.DB;
 using MES.Service.Dto.webApi;
 using MES.Service.Modes;
+using MES.Service.util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,9 +91,9 @@ namespace MES.Service.service.BasicData
                 temp.Type = s.Type;
                 list.Add(temp);
             });
-            // Grouping by type loses the original order; within one batch a delete and a replace
-            // of the same Id run in whatever order the groups come up.
-            var dic = list.GroupBy(s => s.Type).ToDictionary(g => g.Key, g => g.ToList());
+            // Consecutive items of the same type form one group, so the groups run in the
+            // original order of the batch.
+            var dic = CollectionUtil.GroupConsecutive(list, s => s.Type);
             return UseTransaction(db =>
             {
                 foreach (var item in dic)
