@@ -1,6 +1,7 @@
 using MES.Service.DB;
 using MES.Service.Dto.webApi;
 using MES.Service.Modes;
+using MES.Service.util;
 using SqlSugar;
 
 namespace MES.Service.service.BasicData;
@@ -54,18 +55,18 @@ public class MesUnitMatrixingManager : Repository<MesItemUnitMatrixing>
     }
 
     /// <summary>
-    /// Groups records by Type and runs each group as one batch. The first group that fails or has
-    /// an unknown Type throws, so the whole list is applied in one transaction.
+    /// Groups consecutive records of the same Type and runs each group as one batch, in arrival
+    /// order. The first group that fails or has an unknown Type throws, so the whole list is
+    /// applied in one transaction.
     /// </summary>
     public bool SaveList(List<ErpUnitMatrixing> units)
     {
         var unitList = units.Select(GetMesUnit).ToList();
 
         // 按 Type 分组
-        var groupBy = unitList.GroupBy(s => s.Type).ToDictionary(g => g.Key, g => g.ToList());
+        var groupBy = CollectionUtil.GroupConsecutive(unitList, s => s.Type);
 
-        // Groups run in the dictionary's key order, not in arrival order. For example, a delete
-        // group and an add group for the same item number may run in either order.
+        // Groups are runs of consecutive records with the same Type and execute in arrival order.
         var r = UseTransaction(db =>
         {
             foreach (var kvp in groupBy)
