@@ -57,6 +57,14 @@ public class BasicDataSyncTests
     }
 
     [Fact]
+    public void J01_ListRunsItsRecordsInTheOrderSent()
+    {
+        var manager = new SysDepartmentManager();
+        Assert.True(manager.SaveList(new List<ErpDepartment> { Department("101007", "4"), Department("101007", "3"), Department("101007", "4", "Final assembly") }));
+        Assert.Equal("Final assembly", manager.GetById(101007m).Departmentname);
+    }
+
+    [Fact]
     public void J06_WorkCentreIsInsertedUpdatedAndDeleted()
     {
         var manager = new MesWorkShopManager();

@@ -1,5 +1,6 @@
 using MES.Service.DB;
 using MES.Service.Modes;
+using MES.Service.util;
 using SqlSugar;
 
 namespace MES.Service.service.BasicData
@@ -170,10 +171,10 @@ namespace MES.Service.service.BasicData
                 entity.Type = s.Type;
                 dataList.Add(entity);
             });
-            // Groups run in order of first appearance, not in input order. Types [2, 3, 2] run
-            // both inserts first and then the delete. Two records for one Id inside a group are
-            // handled by one statement, or by the loop for type 4.
-            var groupBy = dataList.GroupBy(s => s.Type).ToDictionary(g => g.Key, g => g.ToList());
+            // Consecutive records of one type form a group, and groups run in input order. Types
+            // [2, 3, 2] run an insert, then the delete, then an insert. Two records for one Id
+            // inside a group are handled by one statement, or by the loop for type 4.
+            var groupBy = CollectionUtil.GroupConsecutive(dataList, s => s.Type);
             var data = UseTransaction(db =>
             {
                 // An empty list produces no groups and still returns true.
