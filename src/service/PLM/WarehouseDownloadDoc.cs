@@ -114,7 +114,7 @@ public class WarehouseDownloadDoc
         // 网页返回
         try
         {
-            // A WebException is caught here, and null is returned instead of a response.
+            // A WebException is caught here and rethrown to the caller.
             response = (HttpWebResponse)httpWRequest.GetResponse();
         }
         catch (WebException ex)
@@ -124,6 +124,7 @@ public class WarehouseDownloadDoc
             {
                 str = ((HttpWebResponse)ex.Response).StatusDescription;
             }
+            throw;
         }
         return response;
     }
