@@ -233,7 +233,7 @@ public class QualityTests
         Assert.Equal(3, barcodes.Distinct().Count());
         Assert.All(barcodes, b => Assert.Matches(@"^BC\d{20}$", b));
         Assert.Equal(new[] { "00", "01", "02" }, barcodes.Select(b => b[^2..]));
-        service.ConfirmBarcodes(new ConfirmBarcodeRequest { @operator = "J78", workOrderNumber = "WO987654", barcodes = barcodes });
+        service.ConfirmBarcodes(new ConfirmBarcodeRequest { @operator = "J78", workOrderNumber = "WO123456", barcodes = barcodes });
     }
 
     [Fact]
@@ -254,6 +254,7 @@ public class QualityTests
 
         Assert.Throws<ArgumentException>(() => service.ConfirmBarcodes(Confirm("WO111222")));
         Assert.Contains("WO000078", Assert.Throws<ArgumentException>(() => service.ConfirmBarcodes(Confirm("WO000078", generated[0]))).Message);
+        Assert.Contains(generated[0], Assert.Throws<ArgumentException>(() => service.ConfirmBarcodes(Confirm("WO987654", generated[0]))).Message);
         Assert.Contains("BC2026010100000078", Assert.Throws<ArgumentException>(() => service.ConfirmBarcodes(Confirm("WO111222", generated[0], "BC2026010100000078"))).Message);
         Assert.Throws<ArgumentException>(() => service.ConfirmBarcodes(Confirm("WO111222", "XX78")));
     }

@@ -22,6 +22,9 @@ namespace MES.Service.service.QC
         // 模拟已生成的条码存储
         private static readonly List<string> GeneratedBarcodes = new List<string>();
 
+        // 条码与工单的关联（与 GeneratedBarcodes 共用同一把锁）
+        private static readonly Dictionary<string, string> BarcodeWorkOrders = new Dictionary<string, string>();
+
         /// <summary>
         /// 生成工单下的条码接口
         /// 用于生成与特定工单关联的条码
@@ -64,12 +67,16 @@ namespace MES.Service.service.QC
                 // always four digits. D2 pads to at least two digits, so from i = 100 on the
                 // suffix grows to three digits and code length varies.
                 string barcode = $"BC{timePart}{random.Next(1000, 9999)}{i:D2}";
-                // The request's workOrderNumber is checked for presence only; it is not stored
-                // with the barcode.
+                // The request's workOrderNumber is checked for presence only, and is stored
+                // with the barcode below.
                 response.barcodes.Add(barcode);
                 
                 // 将生成的条码存储到模拟数据库中
-                GeneratedBarcodes.Add(barcode);
+                lock (GeneratedBarcodes)
+                {
+                    GeneratedBarcodes.Add(barcode);
+                    BarcodeWorkOrders[barcode] = request.workOrderNumber;
+                }
             }
 
             return response;
@@ -117,12 +124,18 @@ namespace MES.Service.service.QC
                     throw new ArgumentException($"条码 {barcode} 无效");
                 }
                 
-                // Only barcodes generated since this process started pass, because the store is a
-                // static in-memory list. The first invalid barcode stops the check, and the method
-                // returns without any result when all pass.
-                if (!GeneratedBarcodes.Contains(barcode))
+                // Only barcodes generated for this work order since this process started pass,
+                // because the store is a static in-memory list. The first invalid barcode stops
+                // the check, and the method returns without any result when all pass.
+                lock (GeneratedBarcodes)
                 {
-                    throw new ArgumentException($"条码 {barcode} 无效");
+                    string linkedWorkOrder;
+                    if (!GeneratedBarcodes.Contains(barcode)
+                        || !BarcodeWorkOrders.TryGetValue(barcode, out linkedWorkOrder)
+                        || linkedWorkOrder != request.workOrderNumber)
+                    {
+                        throw new ArgumentException($"条码 {barcode} 无效");
+                    }
                 }
             }
         }
