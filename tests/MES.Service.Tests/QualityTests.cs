@@ -357,9 +357,9 @@ public class QualityTests
         TestDatabase.Seed(new MesQaItemsDetectDetail5 { Id = 570002, ReleaseNo = "IQC-J57-2", FcheckItem = "Size", CheckQyt = 3, FreQty = 2 });
         service.SetQSItemDetail(new MesQaItemsDetectDetail12 { MainId = 570002, ReleaseNo = "IQC-J57-2", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U57", count = 2 });
         service.SetQSItemDetail(new MesQaItemsDetectDetail12 { MainId = 570002, ReleaseNo = "IQC-J57-2", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U57", count = 1 });
-        var open = service.getXjDetail02ById(570002).ItemXj01;
-        Assert.Equal((null, 3m), (open.FcheckResu, open.FenterQty.Value));
-        Assert.Null(TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(h => h.ReleaseNo == "IQC-J57-2").FcheckResu);
+        var passed = service.getXjDetail02ById(570002).ItemXj01;
+        Assert.Equal(("合格", 3m), (passed.FcheckResu, passed.FenterQty.Value));
+        Assert.Equal("合格", TestDatabase.Db.Queryable<MesQaItemsDetect01>().First(h => h.ReleaseNo == "IQC-J57-2").FcheckResu);
     }
 
     [Fact]

@@ -289,6 +289,10 @@ namespace MES.Service.service.QC
             {
                 result = "不合格";
             }
+            else
+            {
+                result = "合格";
+            }
 
 
             var txDetail = SqlSugarHelper.UseTransactionWithOracle(ss =>
