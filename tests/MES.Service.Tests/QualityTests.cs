@@ -204,6 +204,7 @@ public class QualityTests
             Assert.Throws<Exception>(() => service.UploadAoiHeaderBatch(new List<SpiAoiHeaderDto> { Header("BB76-6"), Header("BB76-6") })).Message);
         Assert.Contains("surface must be T or B", Assert.Throws<Exception>(() => service.UploadAoiHeader(Header("BB76-7", "t"))).Message);
         Assert.Null(service.GetByBarcode("BB76-6").header);
+        Assert.Contains("Header 0 does not exist", Assert.Throws<Exception>(() => service.UploadSpiDetails(Detail(0, "SPI-9"))).Message);
     }
 
     [Fact]

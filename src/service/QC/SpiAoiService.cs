@@ -207,6 +207,11 @@ namespace MES.Service.service.QC
                 var totalInserted = 0;
                 foreach (var detailDto in detailList)
                 {
+                    if (detailDto.HeaderId == null)
+                        throw new Exception("headerId is required");
+                    var headerId = detailDto.HeaderId.Value;
+                    if (!db.Queryable<MesSpiAoiHeader>().Any(x => x.Id == headerId))
+                        throw new Exception($"Header {headerId} does not exist.");
                     var detailEntity = ConvertDetailDtoToEntity(detailDto);
                     // Counts add up across the loop; in a batch DetailCount is the total rows
                     // affected by all requests.
@@ -445,7 +450,7 @@ namespace MES.Service.service.QC
         {
             var now = DateTime.Now;
 
-            // A missing HeaderId is stored as 0 rather than rejected.
+            // HeaderId is checked against existing headers before conversion.
             return new MesSpiAoiDetail
             {
                 HeaderId = dto.HeaderId ?? 0,
