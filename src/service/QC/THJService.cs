@@ -347,7 +347,7 @@ namespace MES.Service.service.QC
             LEFT JOIN MES_ITEMS I ON I.ITEM_NO = rd.ITEM_NO
             WHERE rd.RETURN_TYPE IS NOT NULL
             AND rd.RETURN_NO IS NOT NULL
-            ORDER BY rd.RETURN_TYPE, rd.RETURN_NO";
+            ORDER BY returnOrderNo";
 
             var result = db.Ado.SqlQuery<object>(sql);
 
