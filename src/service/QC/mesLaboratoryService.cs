@@ -22,6 +22,8 @@ namespace MES.Service.service.QC
             var item = Context.Queryable<VLaboratory>()
                 .Where(x => x.BillNo == dto.OrderNo)
                 .First();
+            if (item == null)
+                return false;
             var data = new MesLaboratory
             {
                 BillNo = item.BillNo,
