@@ -522,6 +522,8 @@ public class QualityTests
         Assert.True((bool)manager.SaveProcessNo("IQC-J60", "PN-J60"));
         Assert.True((bool)manager.Save(Result("同意")));
         Assert.Equal((1m, "退货", "退料补料"), (Order().Fsubmit.Value, Order().FngHandle, Order().Fmrmode));
+        Assert.True((bool)manager.SaveProcessNo("IQC-J60", "PN-J60"));
+        Assert.Equal((1m, "退货"), (Order().Fsubmit.Value, Order().FngHandle));
 
         Assert.True((bool)manager.Save(Result("拒绝")));
         Assert.Equal((0m, null, null), (Order().Fsubmit.Value, Order().FngHandle, Order().Fmrmode));

@@ -327,13 +327,17 @@ namespace MES.Service.service.QcIssueResult
             // UseTransaction returns 1 or 0, and comparing with 0 turns it into true or false.
             return UseTransaction(db =>
             {
+                if (db.Queryable<Modes.QcIssueResult.QcIssueResults>().Any(t => t.ProcessNo == ProcessNo))
+                {
+                    return 1;
+                }
                 return SaveOrUpdateData(db, qcIssueResults) ? 1 : 0;
             })
                 > 0;
         }
         /// <summary>
-        /// Both statuses are set to empty. When the ProcessNo already exists, SaveOrUpdateData
-        /// therefore takes the last branch and submits handling using FReview, which is null here.
+        /// Both statuses are set to empty. When the ProcessNo already exists, SaveProcessNo leaves
+        /// the stored row as it is and does not pass this record to SaveOrUpdateData.
         /// </summary>
         public Modes.QcIssueResult.QcIssueResults GetQcIssueResults(string ReleaseNo, string ProcessNo)
         {
