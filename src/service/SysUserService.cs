@@ -284,6 +284,7 @@ namespace MES.Service.service
             {
                 // 记录错误日志
                 Console.WriteLine($"执行存储过程失败: {ex.Message}");
+                throw;
             }
 
             return modeList;

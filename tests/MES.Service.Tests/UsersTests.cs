@@ -78,5 +78,7 @@ public class UsersTests
         var missing = service.GetExcProc("查询93", "ITEM", "AN", "I-J93-NONE", null);
         Assert.Equal((1, "ITEM I-J93-NONE 不存在"), (missing.status, missing.message));
         Assert.Equal("功能 查询93 的 QTY 没有执行过程", service.GetExcProc("查询93", "QTY", "AN", "5", null).message);
+        RfSetup("查询93", "LOT", "批次", 3, "SELECT LOT_NAME FROM MES_ITEMS WHERE ITEM_NO = :fileValue");
+        Assert.Equal(1, service.GetExcProc("查询93", "LOT", "AN", "I-J93", null).status);
     }
 }
