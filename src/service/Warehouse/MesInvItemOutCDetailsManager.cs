@@ -117,6 +117,10 @@ namespace MES.Service.service.Warehouse
             // Only the first detail line with this barcode is used. Its PbillNo selects both the
             // full line list and the slip header.
             MesInvItemOutCDetails mesInvItemOutCDetails = Db.Queryable<MesInvItemOutCDetails>().Where(s => s.ItemBarcode == query.barcode).First();
+            if (mesInvItemOutCDetails == null)
+            {
+                throw new Exception($"出库条码{query.barcode} 不存在，请确认!");
+            }
             return new MaterialReceipt()
             {
                 InvItemoutCDetails = GetMesInvItemOutCDetails(mesInvItemOutCDetails.PbillNo),
