@@ -215,12 +215,18 @@ namespace MES.Service.service.Warehouse
                     throw new System.Exception($"明细行物料:{item.No}重复，请检查后重试！");
             }
 
-            //插入子表
-            int insertDetailCouont = Db.Insertable(mesItemQtrrDetails).PageSize(1).IgnoreColumnsNull().ExecuteCommand();
-            if (!(insertDetailCouont > 0)) throw new System.Exception("创建杂收单子表失败");
-            //插入主表
-            int insertCouont = Db.Insertable(itemQtrk).IgnoreColumns(true, false).ExecuteCommand();
-            if (!(insertCouont > 0)) throw new System.Exception("创建杂收单失败");
+            int insertDetailCouont = 0;
+            int insertCouont = 0;
+            UseTransaction(db =>
+            {
+                //插入子表
+                insertDetailCouont = db.Insertable(mesItemQtrrDetails).PageSize(1).IgnoreColumnsNull().ExecuteCommand();
+                if (!(insertDetailCouont > 0)) throw new System.Exception("创建杂收单子表失败");
+                //插入主表
+                insertCouont = db.Insertable(itemQtrk).IgnoreColumns(true, false).ExecuteCommand();
+                if (!(insertCouont > 0)) throw new System.Exception("创建杂收单失败");
+                return 1;
+            });
 
             // Only reached after both inserts returned a positive count, so it is true whenever
             // the method returns. A failure surfaces as an exception, not as false.
