@@ -72,8 +72,11 @@ namespace MES.Service.service.Warehouse
             if (Db.Queryable<MesInvItemBarcodes>().Where(s => s.ItemBarcode == query.barcode).Count() <= 0)
                 throw new Exception("条码不存在");
 
-            // Single throws when the label has no receipt line or more than one.
+            // Single throws when the label has more than one receipt line and returns null when it
+            // has none.
             var InvItemInC = Db.Queryable<MesInvItemInCDetails>().Where(s => s.ItemBarcode == query.barcode).Single();
+            if (InvItemInC == null)
+                throw new Exception("条码未入库");
 
             PurchaseInventory inventory = new PurchaseInventory();
             inventory.ItemIns = GetMesInvItemIns(InvItemInC.ItemInId);
