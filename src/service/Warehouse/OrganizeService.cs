@@ -181,6 +181,8 @@ namespace MES.Service.service.Warehouse
 
                         {
 
+                            Db.Ado.RollbackTran();
+
                             return null;
 
                         }
@@ -222,6 +224,8 @@ namespace MES.Service.service.Warehouse
                             if (!string.IsNullOrEmpty(sp.Msg))
 
                             {
+
+                                Db.Ado.RollbackTran();
 
                                 return null;
 
@@ -386,7 +390,7 @@ namespace MES.Service.service.Warehouse
 
 				// Both output parameters are read after the call. Value is null when the procedure
 				// sets no value.
-				var cValue = new SugarParameter("PO_VALUE", null, DbType.Int32, ParameterDirection.Output, 4000);
+				var cValue = new SugarParameter("PO_VALUE", null, DbType.String, ParameterDirection.Output, 4000);
 
 				var cMsg = new SugarParameter("PO_MSG", null, DbType.String, ParameterDirection.Output, 4000);
 
