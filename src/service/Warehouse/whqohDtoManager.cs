@@ -108,6 +108,11 @@ namespace MES.Service.service.Warehouse
                     delCmd.Parameters.Add(":ItemId", OracleDbType.Varchar2, mesItemQtRKDto.itemId, ParameterDirection.Input);
                 }
                 await delCmd.ExecuteNonQueryAsync();
+                if (distinctList.Count == 0)
+                {
+                    tran.Commit();
+                    return true;
+                }
 
                 // 2. 批量插入新数据
                 string insertSql = @"
