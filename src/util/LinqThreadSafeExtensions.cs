@@ -20,8 +20,9 @@ namespace MES.Service.util
         public static IEnumerable<T> DistinctByConcurrent<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector)
         {
             var seen = new ConcurrentDictionary<TKey, bool>();
-            // Each enumeration of the result shares one set, so a second pass returns nothing.
-            return source.Where(item => seen.TryAdd(keySelector(item), true));
+            // Each enumeration of the result starts with its own set.
+            foreach (var x in source.Where(item => seen.TryAdd(keySelector(item), true)))
+                yield return x;
         }
 
     }
