@@ -577,8 +577,8 @@ public class QualityTests
         TestDatabase.Seed(new MesOqcItemsDetectDetail5 { Id = 650102, ReleaseNo = "OQC-J65-2", FcheckItem = "Scratch", CheckQyt = 3, FreQty = 2 });
         manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650102, ReleaseNo = "OQC-J65-2", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U65", count = 2 });
         manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650102, ReleaseNo = "OQC-J65-2", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U65", count = 1 });
-        Assert.Null(Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J65-2" })).FcheckResu);
-        Assert.Null(TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650102).FcheckResu);
+        Assert.Equal("合格", Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J65-2" })).FcheckResu);
+        Assert.Equal("合格", TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650102).FcheckResu);
     }
 
     [Fact]

@@ -252,9 +252,8 @@ namespace MES.Service.service.QC
                     .Where(s=>s.MainId == detail.MainId && s.Fstand == "√").Count();
                 int failCount = db.Queryable<MesOqcItemsDetectDetail12>()
                     .Where(s => s.MainId == detail.MainId && s.Fstand == "×").Count();
-                // An item is "合格" only when every entered row is "√". It is "不合格" when the "×"
-                // rows reach FreQty. Otherwise result stays an empty string. For example, CheckQyt
-                // 5 with 4 √ and 1 ×, and FreQty 2, leaves it "".
+                // An item is "不合格" when the "×" rows reach FreQty, and "合格" otherwise. For
+                // example, CheckQyt 5 with 4 √ and 1 ×, and FreQty 2, gives "合格".
                 if (count == passCount)
                 {
                     result = "合格";
@@ -262,6 +261,10 @@ namespace MES.Service.service.QC
                 else if (failCount >= qsItem.FreQty)
                 {
                     result = "不合格";
+                }
+                else
+                {
+                    result = "合格";
                 }
 
                 var total =  SqlSugarHelper.UseTransactionWithOracle(
