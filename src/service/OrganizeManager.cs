@@ -1,5 +1,6 @@
 using MES.Service.DB;
 using MES.Service.Modes;
+using MES.Service.util;
 using MES.Service.Dto.webApi;
 using SqlSugar;
 using System;
@@ -73,9 +74,8 @@ namespace MES.Service.service
             // transaction starts.
             var list = Organize.Select(GetOrganize).ToList();
 
-            // Grouping by type runs each operation once per group, in the order types first
-            // appear, not input order.
-            var groupBy = list.GroupBy(s=>s.Type).ToDictionary(g=>g.Key,g=>g.ToList());
+            // Consecutive records of one type form a group, and the groups run in input order.
+            var groupBy = CollectionUtil.GroupConsecutive(list, s => s.Type);
 
             return base.UseTransaction(db =>
             {

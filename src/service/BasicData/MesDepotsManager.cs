@@ -1,6 +1,7 @@
 using MES.Service.DB;
 using MES.Service.Dto.webApi;
 using MES.Service.Modes;
+using MES.Service.util;
 using SqlSugar;
 using System;
 using System.Collections.Generic;
@@ -183,11 +184,10 @@ namespace MES.Service.service.BasicData
                 mesDepotse.Type = s.Type;
                 mesDepots.Add(mesDepotse);
             });
-            // Records are grouped by Type, so each operation runs as one batch. Groups run in
-            // dictionary order, not in input order, so a delete and a create for the same id in
-            // one call need not happen in the order sent.
-            var groupBy = mesDepots.GroupBy(s => s.Type)
-                .ToDictionary(g => g.Key, g => g.ToList());
+            // Consecutive records of one Type form a group, so each operation runs as one batch.
+            // Groups run in input order, so a delete and a create for the same id in one call
+            // happen in the order sent.
+            var groupBy = CollectionUtil.GroupConsecutive(mesDepots, s => s.Type);
 
 
             int execute = UseTransaction(db =>

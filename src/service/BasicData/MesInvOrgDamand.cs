@@ -1,5 +1,6 @@
 using MES.Service.DB;
 using MES.Service.Modes;
+using MES.Service.util;
 using MES.Service.Dto.webApi;
 using Newtonsoft.Json;
 using System;
@@ -78,9 +79,9 @@ namespace MES.Service.service.BasicData
             // All records are mapped up front, so a single bad number rejects the whole batch
             // before the transaction.
             var items = MesInvOrgdamand.Select(GetMesInvOrgdamand).ToList();
-            // Records are grouped by Type so that each operation runs as one batch call. The
-            // groups are processed in dictionary order, not in the order the records arrived.
-            var groupBy = items.GroupBy(s => s.Type).ToDictionary(g => g.Key, g => g.ToList());
+            // Consecutive records of one Type form a group, so that each operation runs as one
+            // batch call. The groups are processed in the order the records arrived.
+            var groupBy = CollectionUtil.GroupConsecutive(items, s => s.Type);
             var result = UseTransaction((SqlSugarScope db) =>
             {
                 foreach (var item in groupBy)

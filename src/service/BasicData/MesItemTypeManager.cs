@@ -1,6 +1,7 @@
 using MES.Service.Dto.webApi;
 using MES.Service.DB;
 using MES.Service.Modes;
+using MES.Service.util;
 
 namespace MES.Service.service.BasicData;
 
@@ -103,11 +104,9 @@ public class MesItemTypeManager : Repository<MesItemType>
             itemTypes.Add(mesItemType);
         });
         
-        // Groups follow the order each code first appears. For codes ["0","1","0"], two inserts
-        // run as one batch, then one delete.
-        var groupedByType = itemTypes
-            .GroupBy(s => s.Type)
-            .ToDictionary(g => g.Key, g => g.ToList());
+        // Groups of consecutive codes follow the input order. For codes ["0","1","0"], an insert
+        // runs, then a delete, then an insert.
+        var groupedByType = CollectionUtil.GroupConsecutive(itemTypes, s => s.Type);
 
         var results = new List<bool>();
 

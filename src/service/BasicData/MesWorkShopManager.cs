@@ -1,6 +1,7 @@
 using MES.Service.DB;
 using MES.Service.Dto.webApi;
 using MES.Service.Modes;
+using MES.Service.util;
 using SqlSugar;
 
 namespace MES.Service.service.BasicData;
@@ -50,11 +51,11 @@ public class MesWorkShopManager : Repository<MesWorkShopCenters>
     {
         var unitList = units.Select(GetMesWorkShop).ToList();
         // 按 Type 分组
-        var groupBy = unitList.GroupBy(s => s.Type).ToDictionary(g => g.Key, g => g.ToList());
+        var groupBy = CollectionUtil.GroupConsecutive(unitList, s => s.Type);
 
         var r = UseTransaction(db =>
         {
-            // Groups run in dictionary key order, not in the order the records arrived.
+            // Groups of consecutive records with one Type run in the order the records arrived.
             foreach (var kvp in groupBy)
             {
                 switch (kvp.Key)

@@ -1,6 +1,7 @@
 using System.Linq.Expressions;
 using MES.Service.DB;
 using MES.Service.Modes;
+using MES.Service.util;
 using SqlSugar;
 
 namespace MES.Service.service.BasicData;
@@ -48,10 +49,9 @@ public class OrganizeManager:Repository<Organize>
         // Every record is converted before grouping, so one malformed date or Id rejects the whole
         // list before anything is written.
         var list = Organize.Select(GetOrganize).ToList();
-        // Grouping runs one batch per Type, so the order of operations follows dictionary order,
-        // not the order the ERP sent them in.
-        var groupBy = list.GroupBy(s => s.Type)
-            .ToDictionary(g => g.Key, g => g.ToList());
+        // Grouping runs one batch per run of consecutive records with one Type, so the order of
+        // operations follows the order the ERP sent them in.
+        var groupBy = CollectionUtil.GroupConsecutive(list, s => s.Type);
         return UseTransaction(db =>
         {
             // Any throw from a group rolls back all groups, including those already applied in
