@@ -48,7 +48,6 @@ namespace MES.Service.Modes
 		/// </summary>           
 		[Column("IMAGE_DATA")]
 		[SqlSugar.SugarColumn(ColumnName="IMAGE_DATA")]
-		[StringLength(4000, ErrorMessage = "ImageData长度不能超出4000" )]
         public byte[] ImageData { get; set; }
 
 		/// <summary>
