@@ -129,9 +129,8 @@ namespace MES.Service.service.QC
                 // the check, and the method returns without any result when all pass.
                 lock (GeneratedBarcodes)
                 {
-                    string linkedWorkOrder;
                     if (!GeneratedBarcodes.Contains(barcode)
-                        || !BarcodeWorkOrders.TryGetValue(barcode, out linkedWorkOrder)
+                        || !BarcodeWorkOrders.TryGetValue(barcode, out var linkedWorkOrder)
                         || linkedWorkOrder != request.workOrderNumber)
                     {
                         throw new ArgumentException($"条码 {barcode} 无效");
