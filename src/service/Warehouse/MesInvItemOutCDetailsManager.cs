@@ -160,7 +160,7 @@ namespace MES.Service.service.Warehouse
                 // This updates every detail line with this barcode, not only the row fetched
                 // above.
                 db.Updateable<MesInvItemOutCDetails>()
-                .SetColumns(s => s.Receive == 1)
+                .SetColumns(s => s.Receive == RECEIVE)
                 .Where(s => s.ItemBarcode == mesInvItemOutCDetails.ItemBarcode)
                 .ExecuteCommand();
                 // The value returned from the transaction body is not read by this method.
