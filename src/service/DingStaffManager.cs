@@ -117,8 +117,6 @@ namespace MES.Service.service
             // The app key and secret are inside this URL and are sent as query parameters.
             string tokenApi = util.AppsettingsUtility.Settings.DingTalkApiUrl + "/gettoken?appkey=YOUR_APP_KEY&appsecret=YOUR_APP_SECRET";
 
-            // Every existing DING_STAFF row is removed before any request is made.
-            DingStaffManager.Db.Deleteable<DingStaff>().ExecuteCommand();
             var staffList = new List<DingStaff>();
             // One HttpClient is shared by all the requests in this run and is disposed at the end
             // of the block.
@@ -187,8 +185,10 @@ namespace MES.Service.service
 
                 }
             }
-            // All users collected are written in one bulk copy. If no users were found, the list
-            // is empty.
+            // Every existing DING_STAFF row is removed only once all requests have succeeded, and
+            // the users collected are then written in one bulk copy. If no users were found, the
+            // list is empty.
+            DingStaffManager.Db.Deleteable<DingStaff>().ExecuteCommand();
             DingStaffManager.Db.Fastest<DingStaff>().BulkCopy(staffList);
             return true;
 

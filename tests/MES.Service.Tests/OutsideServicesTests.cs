@@ -6,6 +6,7 @@ using Kingdee.CDP.WebApi.SDK;
 using MES.Service.DB;
 using MES.Service.Dto.service;
 using MES.Service.Dto.webApi;
+using MES.Service.Modes;
 using MES.Service.Modes.QcIssueResult;
 using MES.Service.service;
 using MES.Service.service.Kingdee;
@@ -185,10 +186,12 @@ public class OutsideServicesTests
     }
 
     [Fact]
-    public void J95_RefusedTokenLoadsNothing()
+    public void J95_RefusedTokenLoadsNothingAndKeepsTheStaff()
     {
+        TestDatabase.Seed(new DingStaff { Id = "J95-KEPT", StaffName = "丙", DeptID = "950003" });
         using var ding = new DingTalkOpenApi(FreePort(), "J95-OTHER-KEY", "J95-OTHER-SECRET");
         AppsettingsUtility.Settings.DingTalkApiUrl = ding.Url;
         Assert.False(new DingStaffManager().GetDingData().Result);
+        Assert.Equal("丙", Assert.Single(new DingStaffManager().GetList(s => s.Id == "J95-KEPT")).StaffName);
     }
 }
