@@ -316,11 +316,12 @@ namespace MES.Service.service
                     foreach (var orderDetail in orderDetails)
                     {
                         // 计算该产品的退货总数量，使用完整的联合条件进行匹配
-                        var returnQuantity = mesReturnwareDetails
+                        var returnQuantity = db.Queryable<MesReturnwareDetails>()
                             .Where(detail => detail.OrderType == orderDetail.OrderType 
                                           && detail.OrderNo == orderDetail.OrderId 
                                           && detail.OrderNumber == orderDetail.OrderNumber 
                                           && detail.ItemNo == orderDetail.ProductCode)
+                            .ToList()
                             .Sum(x => x.Quantity.GetValueOrDefault() + x.ActualQuantity.GetValueOrDefault());
 
                         // 检查是否完成：订单总数量 = 已交付总数量

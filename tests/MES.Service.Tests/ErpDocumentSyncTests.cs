@@ -268,6 +268,14 @@ public class ErpDocumentSyncTests
         Assert.True(manager.Delete(new YFDelete { FBillNo = "TH-J20", FBillTypeID = "TH01" }));
         Assert.Empty(Sheets());
         Assert.Equal(0m, Over());
+
+        // Two stored notices of 2 each: 5 ordered + 4 returned is not the 7 delivered, so the order is open.
+        Assert.True(manager.Save(Notice("2")));
+        var second = Notice("2");
+        second.ErpReturnWares.ReturnNo = "TH-J20-2";
+        second.ErpReturnWareDetailss[0].ReturnNo = "TH-J20-2";
+        Assert.True(manager.Save(second));
+        Assert.Equal(0m, Over());
     }
 
     [Fact]
