@@ -579,6 +579,11 @@ public class QualityTests
         manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = 650102, ReleaseNo = "OQC-J65-2", Fstand = "×", FcheckResu = "NG", LastupdateBy = "U65", count = 1 });
         Assert.Equal("合格", Assert.Single(manager.GetDetail5(new OQCDto { ReleaseNo = "OQC-J65-2" })).FcheckResu);
         Assert.Equal("合格", TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650102).FcheckResu);
+
+        TestDatabase.Seed(new MesOqcItemsDetect02 { Id = 650103, ReleaseNo = "OQC-J65-3" });
+        var items = manager.SaveItem("OQC-J65-3", new List<QsItemIpiItem> { new() { ProjName = "Size", LevelNum = 1, FcheckLevel = "none" }, new() { ProjName = "Colour", LevelNum = 1, FcheckLevel = "none" } });
+        manager.SetQSItemDetail(new MesOqcItemsDetectDetail12 { MainId = items[0].Id, ReleaseNo = "OQC-J65-3", Fstand = "√", FcheckResu = "OK", LastupdateBy = "U65", count = 1 });
+        Assert.Null(TestDatabase.Db.Queryable<MesOqcItemsDetect02>().First(o => o.Id == 650103).FcheckResu);
     }
 
     [Fact]

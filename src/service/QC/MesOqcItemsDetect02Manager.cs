@@ -273,7 +273,8 @@ namespace MES.Service.service.QC
                         .Where(s => s.Id == detail.MainId).ExecuteCommand()
                 );
                 //处理主表检验结果
-                if (db.Queryable<MesOqcItemsDetectDetail5>().Where(s => s.ReleaseNo == detail.ReleaseNo && s.FcheckResu == null).Count() > 0)
+                // SaveItem creates the items as "未检验", so those count as pending like null.
+                if (db.Queryable<MesOqcItemsDetectDetail5>().Where(s => s.ReleaseNo == detail.ReleaseNo && (s.FcheckResu == null || s.FcheckResu == "未检验")).Count() > 0)
                 {
                     return 1;
                 }
