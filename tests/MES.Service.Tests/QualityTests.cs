@@ -558,6 +558,10 @@ public class QualityTests
 
         Assert.Equal(new[] { ("Size", 8m, 1m, 2m), ("Colour", 2m, 0m, 0m) },
             items.OrderBy(i => i.Id).Select(i => (i.FcheckItem, i.CheckQyt.Value, i.FacQty.Value, i.FreQty.Value)));
+
+        var refused = Assert.Throws<Exception>(() => new MesOqcItemsDetect02Manager().SaveItem("OQC-J64-NONE", new List<QsItemIpiItem> { new() { ProjName = "Size", LevelNum = 3 } }));
+        Assert.Equal("设置AC数RE数失败: 检验单 OQC-J64-NONE 不存在", refused.Message);
+        Assert.Empty(TestDatabase.Db.Queryable<MesOqcItemsDetectDetail5>().Where(i => i.ReleaseNo == "OQC-J64-NONE").ToList());
     }
 
     [Fact]

@@ -455,9 +455,9 @@ namespace MES.Service.service.QC
                 //如果头部插入成功则设置明细合格数和不合格数等内容
                 if (main > 0)
                 {
-                    // A failure of the AC/RE procedure, including a "1" result, is only written to
-                    // the console and swallowed. The inserted items still commit with zero FacQty
-                    // and FreQty.
+                    // A failure of the AC/RE procedure, including a "1" result, is written to the
+                    // console and raised again, so the inserted items roll back instead of
+                    // committing with zero FacQty and FreQty.
                     try
                     {
                         var result = new SugarParameter("PO_RESULT", null, System.Data.DbType.Int32,
@@ -480,6 +480,7 @@ namespace MES.Service.service.QC
                     catch (Exception e)
                     {
                         Console.WriteLine("调用prc_mes_oqc_check_items存储过程失败: " + e.Message);
+                        throw new Exception(e.Message);
                     }
                 }
 
