@@ -71,6 +71,7 @@ public class WarehouseOutTests
         Assert.Equal("条码不存在", Assert.Throws<Exception>(() => manager.GetOutList(new WarehouseQuery { barcode = "B43-NONE" })).Message);
         Assert.Equal("条码不存在", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-NONE", billNo = "SCLL-J43-2" })).Message);
         Assert.Equal("出库单据不能为空！", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2" })).Message);
+        Assert.Equal("此条码不属于出库单SCLL-J43,请检查！", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2", billNo = "SCLL-J43" })).Message);
 
         manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2", billNo = "SCLL-J43-2" });
         Assert.Equal("此条码已经接收,请检查！", Assert.Throws<Exception>(() => manager.confirmReceipt(new WarehouseQuery { barcode = "B43-2", billNo = "SCLL-J43-2" })).Message);

@@ -142,12 +142,15 @@ namespace MES.Service.service.Warehouse
             {
                 throw new Exception("出库单据不能为空！");
             }
-            // The lookup uses the barcode only; billNo is checked for presence but not used to
-            // filter.
+            // The lookup uses the barcode; the line found must belong to the slip billNo.
             mesInvItemOutCDetails = GetBarcodeInfo(query.barcode);
             if (mesInvItemOutCDetails == null)
             {
                 throw new Exception("条码不存在");
+            }
+            if (mesInvItemOutCDetails.PbillNo != query.billNo)
+            {
+                throw new Exception("此条码不属于出库单" + query.billNo + ",请检查！");
             }
             // Only the value 1 counts as already received here.
             if (mesInvItemOutCDetails.Receive == RECEIVE)
