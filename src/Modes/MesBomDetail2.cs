@@ -63,13 +63,13 @@ namespace MES.Service.Modes
         /// 用量(分子)
         /// </summary>
         [SugarColumn(ColumnName = "FNUMERATORLOT")]
-        public long? Fnumeratorlot { get; set; }
+        public decimal? Fnumeratorlot { get; set; }
 
         /// <summary>
         /// 用量(分母)
         /// </summary>
         [SugarColumn(ColumnName = "FDENOMINATORLOT")]
-        public long? Fdenominatorlot { get; set; }
+        public decimal? Fdenominatorlot { get; set; }
 
 
         /// <summary>

@@ -6,6 +6,7 @@ using CgsqManager = MES.Service.service.CgsqManager;
 using CgsqDetailManager = MES.Service.service.CgsqDetailManager;
 using MesBomMasterManager = MES.Service.service.MesBomMasterManager;
 using MesBomDetail1Manager = MES.Service.service.MesBomDetail1Manager;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace MES.Service.Tests;
@@ -122,6 +123,12 @@ public class BasicDataSyncTests
 
         Assert.True(manager.Save(Bom("3", "V2")));
         Assert.Empty(manager.GetList(m => m.Erpid == 120001));
+
+        var lotBased = JsonConvert.DeserializeObject<MesBomDto>("{\"Type\":\"2\",\"Main\":{\"Erpid\":120002,\"Fnumber\":\"BOM-J12-2\"},\"DT1\":[],"
+            + "\"DT2\":[{\"Erpid\":120021,\"Erphid\":120002,\"Fstartqty\":1,\"Fendqty\":100,\"Fnumeratorlot\":1.5,\"Fdenominatorlot\":2.5}]}");
+        Assert.True(manager.Save(lotBased));
+        var lotLine = Assert.Single(TestDatabase.Db.Queryable<MesBomDetail2>().Where(d => d.Erpid == 120021).ToList());
+        Assert.Equal((1.5m, 2.5m), (lotLine.Fnumeratorlot.Value, lotLine.Fdenominatorlot.Value));
     }
 
     private static ErpOrganize Organize(string id, string type, string name = "Plant", string created = "2026-03-01 08:00:00") => new()
