@@ -91,7 +91,7 @@ public class BasicDataSyncTests
 
         Assert.True(manager.SaveList(new List<ErpOrgDamand> { Demand("110001", "C"), Demand("110002", "C") }));
         Assert.Equal(12.5m, manager.GetById(110001m).Ffirmqty);
-        Assert.True(manager.Save(Demand("110001", "")));
+        Assert.True(manager.Save(Demand("110001", "B")));
         var disabled = manager.GetById(110001m);
         Assert.Equal(("B", "C"), (disabled.Fforbidstatus, disabled.Type));
 

@@ -35,7 +35,7 @@ namespace MES.Service.service.BasicData
                             return 1;
                         }
                         break;
-                    case ""://禁用
+                    case "B"://禁用
                         if (UpdateMesInvOrgdamandtatus(db, entity.Id.ToString(), "B"))
                         {
                             return 1;
