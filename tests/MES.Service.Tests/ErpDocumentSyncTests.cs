@@ -72,15 +72,18 @@ public class ErpDocumentSyncTests
         var lines = new SalesDeliveryNoticeDetailManager();
         SaleDeliveryNotice Notice(string type, string id, params (string Id, string Material)[] items) => new()
         {
-            ErpSalesDeliveryNotice = new ErpSalesDeliveryNotice { Id = id, type = type, erpID = "160001", fBillNo = "FH-J16", fDate = "2026-12-02 09:00:00" },
-            ErpSalesDeliveryNoticeDetails = items.Select(l => new ErpSalesDeliveryNoticeDetail { Id = l.Id, erpID = "16" + l.Material, ehid = "160001", fMaterialId = l.Material, fQty = "4" }).ToList()
+            ErpSalesDeliveryNotice = new ErpSalesDeliveryNotice { Id = id, type = type, erpID = "160001", fBillNo = "FH-J16", fDate = "2026-12-02 09:00:00",
+                fCarriageNO = "YD-J16", fDeliveryDeptID = "D16", fLinkMan = "Wang", fLinkPhone = "13800000016", fSettleID = "C16" },
+            ErpSalesDeliveryNoticeDetails = items.Select(l => new ErpSalesDeliveryNoticeDetail { Id = l.Id, erpID = "16" + l.Material, ehid = "160001", fMaterialId = l.Material, fUnitID = "PCS", fQty = "4" }).ToList()
         };
 
         Assert.True(notices.Save(Notice("2", "0", ("0", "M1"), ("0", "M2"))));
         var id = notices.GetSingle(n => n.BillNo == "FH-J16").Id.ToString();
         Assert.True(notices.Save(Notice("4", id, ("0", "M3"))));
         var line = Assert.Single(lines.GetList(l => l.ErpHeadId == "160001"));
-        Assert.Equal("M3", line.MaterialId);
+        Assert.Equal(("M3", "PCS", null), (line.MaterialId, line.SalesUnitId, line.MaterialName));
+        var header = notices.GetSingle(n => n.BillNo == "FH-J16");
+        Assert.Equal(("YD-J16", "D16", "Wang", "13800000016", "C16"), (header.TransportNo, header.DeliveryDept, header.ReceiverName, header.LinkPhone, header.SettleParty));
 
         Assert.True(notices.Save(Notice("3", id, (line.Id.ToString(), "M3"))));
         Assert.Null(notices.GetSingle(n => n.BillNo == "FH-J16"));

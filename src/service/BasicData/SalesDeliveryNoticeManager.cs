@@ -228,8 +228,8 @@ namespace MES.Service.service.BasicData
             mesSalesDeliveryNotice.DeliveryMethod = erpSalesDeliveryNotice.fHeadDeliveryWay;
             mesSalesDeliveryNotice.DeliveryLocation = erpSalesDeliveryNotice.fHeadLocId;
             mesSalesDeliveryNotice.Carrier = erpSalesDeliveryNotice.fCarrierID;
-            mesSalesDeliveryNotice.SettleParty = erpSalesDeliveryNotice.fCarriageNO;
-            mesSalesDeliveryNotice.SettleParty = erpSalesDeliveryNotice.fDeliveryDeptID;
+            mesSalesDeliveryNotice.TransportNo = erpSalesDeliveryNotice.fCarriageNO;
+            mesSalesDeliveryNotice.DeliveryDept = erpSalesDeliveryNotice.fDeliveryDeptID;
             mesSalesDeliveryNotice.InventoryGroup = erpSalesDeliveryNotice.fStockerGroupId;
             mesSalesDeliveryNotice.WarehouseManager = erpSalesDeliveryNotice.fStockerId;
             mesSalesDeliveryNotice.SalesGroup = erpSalesDeliveryNotice.fSaleGroupId;
@@ -238,7 +238,7 @@ namespace MES.Service.service.BasicData
             mesSalesDeliveryNotice.ReceiverContact = erpSalesDeliveryNotice.fReceiveCusContact;
             mesSalesDeliveryNotice.ReceiverAddress = erpSalesDeliveryNotice.fReceiveAddress;
             mesSalesDeliveryNotice.ReceiverName = erpSalesDeliveryNotice.fLinkMan;
-            mesSalesDeliveryNotice.ReceiverName = erpSalesDeliveryNotice.fLinkPhone;
+            mesSalesDeliveryNotice.LinkPhone = erpSalesDeliveryNotice.fLinkPhone;
             mesSalesDeliveryNotice.SettleParty = erpSalesDeliveryNotice.fSettleID;
             mesSalesDeliveryNotice.PayerParty = erpSalesDeliveryNotice.fPayerID;
             mesSalesDeliveryNotice.CreatedBy = erpSalesDeliveryNotice.fCreatorId;
@@ -285,7 +285,7 @@ namespace MES.Service.service.BasicData
                     ErpLineId = s.erpID,
                     ErpHeadId = s.ehid,
                     MaterialId = s.fMaterialId,
-                    MaterialName = s.fUnitID,
+                    SalesUnitId = s.fUnitID,
                     SalesQuantity = Convert.ToDecimal(s.fQty),
                     DeliveryDate = s.fDeliverydate == null ? null : DateTime.ParseExact(s.fDeliverydate, "yyyy-MM-dd HH:mm:ss", null),
                     WareHouse = s.fStockId,
