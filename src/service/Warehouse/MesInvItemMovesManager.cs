@@ -113,7 +113,7 @@ namespace MES.Service.service.Warehouse
                 FromInvDepotsCode = mesInvItemStocks.DepotsCode, //来源仓库
                 FromInvDepotSectionsCode = mesInvItemStocks.DepotSectionsCode, //来源库区
                 ToInvDepotsCode = TransctionNo == 303 ? mesInvItemMoves.InvDepotsCode : null, //目标仓库
-                ToInvDepotSectionsCode = TransctionNo == 303 ? mesInvItemMoves.InvDepotsCode : null, //目标库区
+                ToInvDepotSectionsCode = TransctionNo == 303 ? mesInvItemMoves.InvDepotSectionsCode : null, //目标库区
                 CreateBy = query.userName, //创建人
                 CreateDate = DateTime.Now, //创建日期
                 LastupdateBy = query.userName, //更新人
