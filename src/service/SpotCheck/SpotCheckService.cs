@@ -10,8 +10,8 @@ using SqlSugar;
 namespace MES.Service.service.SpotCheck
 {
     /// <summary>
-    /// Every failure is written to the console and turned into an empty result, so callers cannot
-    /// tell "nothing found" from "failed".
+    /// Every failure is written to the console. A failed read gives an empty result, so callers
+    /// cannot tell "nothing found" from "failed"; a failed update is rolled back and rethrown.
     /// </summary>
     public class SpotCheckService
     {
@@ -189,16 +189,16 @@ namespace MES.Service.service.SpotCheck
                 // 回滚事务
                 db.Ado.RollbackTran();
                 Console.WriteLine($"数据库操作出错: {ex.Message}");
-                // 出现数据库操作异常，返回空的 MesEqMaintain 列表
-                return new List<MesEqMaintain>();
+                // 出现数据库操作异常，回滚后抛给调用方
+                throw;
             }
             catch (Exception ex)
             {
                 // 回滚事务
                 db.Ado.RollbackTran();
                 Console.WriteLine($"发生未知错误: {ex.Message}");
-                // 出现其他异常，返回空的 MesEqMaintain 列表
-                return new List<MesEqMaintain>();
+                // 出现其他异常，回滚后抛给调用方
+                throw;
             }
 
         }
