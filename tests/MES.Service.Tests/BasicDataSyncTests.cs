@@ -6,6 +6,7 @@ using CgsqManager = MES.Service.service.CgsqManager;
 using CgsqDetailManager = MES.Service.service.CgsqDetailManager;
 using MesBomMasterManager = MES.Service.service.MesBomMasterManager;
 using MesBomDetail1Manager = MES.Service.service.MesBomDetail1Manager;
+using MesBomDetail2Manager = MES.Service.service.MesBomDetail2Manager;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -127,7 +128,7 @@ public class BasicDataSyncTests
         var lotBased = JsonConvert.DeserializeObject<MesBomDto>("{\"Type\":\"2\",\"Main\":{\"Erpid\":120002,\"Fnumber\":\"BOM-J12-2\"},\"DT1\":[],"
             + "\"DT2\":[{\"Erpid\":120021,\"Erphid\":120002,\"Fstartqty\":1,\"Fendqty\":100,\"Fnumeratorlot\":1.5,\"Fdenominatorlot\":2.5}]}");
         Assert.True(manager.Save(lotBased));
-        var lotLine = Assert.Single(TestDatabase.Db.Queryable<MesBomDetail2>().Where(d => d.Erpid == 120021).ToList());
+        var lotLine = Assert.Single(new MesBomDetail2Manager().GetList(d => d.Erpid == 120021));
         Assert.Equal((1.5m, 2.5m), (lotLine.Fnumeratorlot.Value, lotLine.Fdenominatorlot.Value));
     }
 
